@@ -175,6 +175,10 @@ namespace VelleRia.Controller_ {
             return prefData;
         }//End getPrefData
 
+        public SchoolData getSchoolData() {
+            return schoolData;
+        }
+
         ///<summary>Saves all data and waits for pending threads</summary>
         public void close() {
             saveSchoolData();
@@ -202,8 +206,7 @@ namespace VelleRia.Controller_ {
         public void savePrefData() {
             Stream stream;
             XmlDocument doc = new XmlDocument();
-            // The stored window size is taken from MinimumSize, not the current size.
-            prefData.WindowSize = mainWindow.MinimumSize;
+            prefData.WindowSize = mainWindow.Size;
             if(mainWindow.getSelectedSem() != null) {
                 prefData.StartSemesterID = mainWindow.getSelectedSem().VelleRiaID;
             }else {

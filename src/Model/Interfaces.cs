@@ -10,6 +10,4 @@ namespace VelleRia.Model
             set;
         }
     }
-
-    public delegate void RemindMeHandler(object sender, EventArgs e);
 }

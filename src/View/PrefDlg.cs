@@ -440,7 +440,7 @@ namespace VelleRia.View
             int harpi = this.googlePass.Left - max;
             this.googlePass.Left = max;
             this.googleUser.Left = max;
-            Size si = new Size(googlePass.Width - harpi, googlePass.Height);
+            Size si = new Size(googlePass.Width + harpi, googlePass.Height);
             googleUser.Size = si;
             googlePass.Size = si;
 
