@@ -281,12 +281,15 @@ namespace VelleRia.View
             this.mainTabControl.Controls.Add(this.notesTab);
             this.mainTabControl.Controls.Add(this.friendsTab);
             this.mainTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.mainTabControl.Location = new System.Drawing.Point(0, 56);
             this.mainTabControl.Name = "mainTabControl";
+            this.mainTabControl.Size = new System.Drawing.Size(760, 504);
             // 
             // welcomeTab
             // 
             this.welcomeTab.Controls.Add(this.welcomePanel);
             this.welcomeTab.Name = "welcomeTab";
+            this.welcomeTab.Size = new System.Drawing.Size(752, 478);
             this.welcomeTab.Text = "Welcome";
             this.welcomeTab.UseVisualStyleBackColor = true;
             // 
@@ -294,6 +297,7 @@ namespace VelleRia.View
             // 
             this.coursesTab.Controls.Add(this.coursesPanel);
             this.coursesTab.Name = "coursesTab";
+            this.coursesTab.Size = new System.Drawing.Size(752, 478);
             this.coursesTab.Text = "Courses";
             this.coursesTab.UseVisualStyleBackColor = true;
             // 
@@ -302,6 +306,7 @@ namespace VelleRia.View
             this.hwTab.Controls.Add(this.hwPanel);
             this.hwTab.Controls.Add(this.hwTopPanel);
             this.hwTab.Name = "hwTab";
+            this.hwTab.Size = new System.Drawing.Size(752, 478);
             this.hwTab.Text = "Home Work";
             this.hwTab.UseVisualStyleBackColor = true;
             // 
@@ -310,6 +315,7 @@ namespace VelleRia.View
             this.examsTab.Controls.Add(this.examPanel);
             this.examsTab.Controls.Add(this.examsTopPanel);
             this.examsTab.Name = "examsTab";
+            this.examsTab.Size = new System.Drawing.Size(752, 478);
             this.examsTab.Text = "Exams";
             this.examsTab.UseVisualStyleBackColor = true;
             // 
@@ -317,6 +323,7 @@ namespace VelleRia.View
             // 
             this.notesTab.Controls.Add(this.notePad);
             this.notesTab.Name = "notesTab";
+            this.notesTab.Size = new System.Drawing.Size(752, 478);
             this.notesTab.Text = "Notes";
             this.notesTab.UseVisualStyleBackColor = true;
             // 
@@ -325,6 +332,7 @@ namespace VelleRia.View
             this.friendsTab.Controls.Add(this.friendsGrid);
             this.friendsTab.Controls.Add(this.friendsPanel);
             this.friendsTab.Name = "friendsTab";
+            this.friendsTab.Size = new System.Drawing.Size(752, 478);
             this.friendsTab.Text = "Friends";
             this.friendsTab.UseVisualStyleBackColor = true;
             // 
@@ -335,6 +343,7 @@ namespace VelleRia.View
             this.welcomePanel.Controls.Add(this.summaryGroup);
             this.welcomePanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.welcomePanel.Name = "welcomePanel";
+            this.welcomePanel.Size = new System.Drawing.Size(752, 478);
             // 
             // welcomeLabel
             // 
@@ -406,6 +415,7 @@ namespace VelleRia.View
             this.coursesPanel.Controls.Add(this.openSiteButton);
             this.coursesPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.coursesPanel.Name = "coursesPanel";
+            this.coursesPanel.Size = new System.Drawing.Size(752, 478);
             // 
             // semGroup
             // 
@@ -524,7 +534,7 @@ namespace VelleRia.View
             this.hwTopPanel.Controls.Add(this.notSubmittedColorLabel);
             this.hwTopPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.hwTopPanel.Name = "hwTopPanel";
-            this.hwTopPanel.Size = new System.Drawing.Size(760, 112);
+            this.hwTopPanel.Size = new System.Drawing.Size(752, 112);
             // 
             // addHwGroup
             // 
@@ -726,7 +736,7 @@ namespace VelleRia.View
             this.examsTopPanel.Controls.Add(this.examFilterCBox);
             this.examsTopPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.examsTopPanel.Name = "examsTopPanel";
-            this.examsTopPanel.Size = new System.Drawing.Size(760, 112);
+            this.examsTopPanel.Size = new System.Drawing.Size(752, 112);
             // 
             // addExamGroup
             // 
@@ -857,7 +867,7 @@ namespace VelleRia.View
             this.friendsPanel.Controls.Add(this.exportPersonalButton);
             this.friendsPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.friendsPanel.Name = "friendsPanel";
-            this.friendsPanel.Size = new System.Drawing.Size(760, 35);
+            this.friendsPanel.Size = new System.Drawing.Size(752, 35);
             // 
             // importButton
             // 

@@ -100,9 +100,8 @@ namespace VelleRia.View
             }
             applyPrefs();
             reminderTimer.Start();
-            // A first start waits for the user's name in the preferences.
+            // A first start waits for the user's name in the preferences (MainWindow_Shown).
             firstRun = prefData.UserName.Length == 0;
-            Enabled = !firstRun;
             if (prefData.CheckForUpdates)
                 controller.checkUpdates(false);
         }
@@ -263,7 +262,6 @@ namespace VelleRia.View
         private void showPrefs()
         {
             Enabled = false;
-            prefDlg.Owner = this;
             prefDlg.startDlg();
         }
 

@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using VelleRia.Controller_;
+using VelleRia.View;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace VelleRia.Tests
+{
+    /// <summary>
+    /// A working folder of its own for one test, with a school folder inside; the program's
+    /// files (prefs.xml, notes.txt) land there. The stand-ins log to opened.log in it.
+    /// </summary>
+    public sealed class Sandbox : IDisposable
+    {
+        public readonly string Dir;
+        /// <summary>The school folder as the program writes it, ending in a backslash.</summary>
+        public readonly string School;
+        private readonly string oldDir;
+
+        public Sandbox(string userName = "Dana", string extraPrefs = "")
+        {
+            Dir = Path.Combine(Path.GetTempPath(), "velleria-" + Guid.NewGuid().ToString("N"));
+            School = Dir + "/school\\";
+            Directory.CreateDirectory(Path.Combine(Dir, "school"));
+            oldDir = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Dir;
+            Environment.SetEnvironmentVariable("STUB_LOG", Path.Combine(Dir, "opened.log"));
+            Environment.SetEnvironmentVariable("OUTLOOK_STUB_DIR", Path.Combine(Dir, "outlook"));
+            string programs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/programs"));
+            if (!Environment.GetEnvironmentVariable("PATH").StartsWith(programs))
+                Environment.SetEnvironmentVariable("PATH", programs + ":" + Environment.GetEnvironmentVariable("PATH"));
+            if (userName != null)
+                File.WriteAllText(Path.Combine(Dir, "prefs.xml"), "<Preferences><UserName>" + userName + "</UserName><SchoolDirectory>"
+                                  + School + "</SchoolDirectory>" + extraPrefs + "</Preferences>");
+        }
+
+        /// <summary>Starts the program's main window as Program.Main does, short of its message loop.</summary>
+        public MainWindow Start()
+        {
+            MainWindow w = new MainWindow();
+            w.Show();
+            Application.DoEvents();
+            return w;
+        }
+
+        /// <summary>Whatever the stand-ins for iexplore, explorer and xdg-open were asked to open.</summary>
+        public string Opened()
+        {
+            string log = Path.Combine(Dir, "opened.log");
+            for (int i = 0; i < 50 && !File.Exists(log); i++)
+                System.Threading.Thread.Sleep(100);
+            return File.Exists(log) ? File.ReadAllText(log) : string.Empty;
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = oldDir;
+            try { Directory.Delete(Dir, true); } catch (Exception) { }
+        }
+    }
+
+    /// <summary>Reaches the private parts of the forms, as the designer's event wiring does.</summary>
+    public static class Ui
+    {
+        private const BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        public static T Get<T>(object form, string field)
+        {
+            return (T)form.GetType().GetField(field, Flags).GetValue(form);
+        }
+
+        /// <summary>Runs an event handler of the form, as a click on its control does.</summary>
+        public static void Click(object form, string handler, EventArgs e = null)
+        {
+            try
+            {
+                form.GetType().GetMethod(handler, Flags).Invoke(form, new object[] { null, e ?? EventArgs.Empty });
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        public static Controller Ctrl(MainWindow w)
+        {
+            return Get<Controller>(w, "controller");
+        }
+    }
+
+    /// <summary>
+    /// Answers every modal dialog (message boxes) that opens while it lives, and keeps their
+    /// captions and texts.
+    /// </summary>
+    public sealed class Answer : IDisposable
+    {
+        public readonly List<string> Seen = new List<string>();
+        private readonly Timer timer = new Timer { Interval = 50 };
+
+        public Answer(DialogResult result)
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form f in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                {
+                    if (f.Modal && f.Visible)
+                    {
+                        string text = f.Text;
+                        foreach (Control c in f.Controls)
+                            text += " " + c.Text;
+                        Seen.Add(text);
+                        f.DialogResult = result;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+}
