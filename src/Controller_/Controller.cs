@@ -330,7 +330,9 @@ namespace VelleRia.Controller_ {
         public static void browsDirectory(string dir) {
             Process p = new Process();
             p.StartInfo.FileName = "explorer";
-            p.StartInfo.Arguments = dir;
+            // Quoted, and without the closing backslash, which would escape the quote: Mono
+            // reads the arguments as a shell does.
+            p.StartInfo.Arguments = "\"" + dir.TrimEnd('\\') + "\"";
             p.Start();
         }//End browsDirectory
 

@@ -105,6 +105,7 @@ namespace VelleRia.View
             this.examPanel = new System.Windows.Forms.FlowLayoutPanel();
             this.notePad = new System.Windows.Forms.RichTextBox();
             this.friendsPanel = new VelleRia.View.MirroedPanel();
+            this.addFriendButton = new System.Windows.Forms.Button();
             this.importButton = new System.Windows.Forms.Button();
             this.exportButton = new System.Windows.Forms.Button();
             this.exportSelectedButton = new System.Windows.Forms.Button();
@@ -861,6 +862,7 @@ namespace VelleRia.View
             // 
             // friendsPanel
             // 
+            this.friendsPanel.Controls.Add(this.addFriendButton);
             this.friendsPanel.Controls.Add(this.importButton);
             this.friendsPanel.Controls.Add(this.exportButton);
             this.friendsPanel.Controls.Add(this.exportSelectedButton);
@@ -869,10 +871,19 @@ namespace VelleRia.View
             this.friendsPanel.Name = "friendsPanel";
             this.friendsPanel.Size = new System.Drawing.Size(752, 35);
             // 
+            // addFriendButton
+            // 
+            this.addFriendButton.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.LanguageBindingSource, "Add", true));
+            this.addFriendButton.Location = new System.Drawing.Point(8, 6);
+            this.addFriendButton.Name = "addFriendButton";
+            this.addFriendButton.Size = new System.Drawing.Size(80, 23);
+            this.addFriendButton.Text = "Add";
+            this.addFriendButton.Click += new System.EventHandler(this.addFriend_Click);
+            // 
             // importButton
             // 
             this.importButton.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.LanguageBindingSource, "Import", true));
-            this.importButton.Location = new System.Drawing.Point(8, 6);
+            this.importButton.Location = new System.Drawing.Point(94, 6);
             this.importButton.Name = "importButton";
             this.importButton.Size = new System.Drawing.Size(100, 23);
             this.importButton.Text = "Import";
@@ -881,7 +892,7 @@ namespace VelleRia.View
             // exportButton
             // 
             this.exportButton.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.LanguageBindingSource, "Export", true));
-            this.exportButton.Location = new System.Drawing.Point(114, 6);
+            this.exportButton.Location = new System.Drawing.Point(200, 6);
             this.exportButton.Name = "exportButton";
             this.exportButton.Size = new System.Drawing.Size(100, 23);
             this.exportButton.Text = "Export";
@@ -890,7 +901,7 @@ namespace VelleRia.View
             // exportSelectedButton
             // 
             this.exportSelectedButton.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.LanguageBindingSource, "ExportSelected", true));
-            this.exportSelectedButton.Location = new System.Drawing.Point(220, 6);
+            this.exportSelectedButton.Location = new System.Drawing.Point(306, 6);
             this.exportSelectedButton.Name = "exportSelectedButton";
             this.exportSelectedButton.Size = new System.Drawing.Size(120, 23);
             this.exportSelectedButton.Text = "Export Selected";
@@ -899,7 +910,7 @@ namespace VelleRia.View
             // exportPersonalButton
             // 
             this.exportPersonalButton.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.LanguageBindingSource, "ExportPersonalDetails", true));
-            this.exportPersonalButton.Location = new System.Drawing.Point(346, 6);
+            this.exportPersonalButton.Location = new System.Drawing.Point(432, 6);
             this.exportPersonalButton.Name = "exportPersonalButton";
             this.exportPersonalButton.Size = new System.Drawing.Size(160, 23);
             this.exportPersonalButton.Text = "Export Personal Details";
@@ -907,6 +918,7 @@ namespace VelleRia.View
             // 
             // friendsGrid
             // 
+            this.friendsGrid.AllowUserToAddRows = false;
             this.friendsGrid.AutoGenerateColumns = false;
             this.friendsGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.friendsGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.nameColumn, this.emailColumn, this.phoneColumn, this.cellColumn, this.msnColumn, this.icqColumn, this.skypeColumn });
@@ -1092,6 +1104,7 @@ namespace VelleRia.View
         private System.Windows.Forms.FlowLayoutPanel examPanel;
         private System.Windows.Forms.RichTextBox notePad;
         private MirroedPanel friendsPanel;
+        private System.Windows.Forms.Button addFriendButton;
         private System.Windows.Forms.Button importButton;
         private System.Windows.Forms.Button exportButton;
         private System.Windows.Forms.Button exportSelectedButton;

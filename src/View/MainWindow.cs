@@ -693,6 +693,18 @@ namespace VelleRia.View
 
         #region Friends
 
+        /// <summary>
+        /// Adds an empty friend and starts editing its name. (Mono's grid fails when a bound
+        /// grid's own new row is edited, so rows are added here.)
+        /// </summary>
+        private void addFriend_Click(object sender, EventArgs e)
+        {
+            StudentBindingSource.AddNew();
+            StudentBindingSource.EndEdit();
+            friendsGrid.CurrentCell = friendsGrid.Rows[friendsGrid.Rows.Count - 1].Cells[0];
+            friendsGrid.BeginEdit(true);
+        }
+
         private void import_Click(object sender, EventArgs e)
         {
             controller.readStudentList(true);
