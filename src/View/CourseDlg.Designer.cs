@@ -142,7 +142,7 @@ namespace VelleRia.View
             this.add.Size = new System.Drawing.Size(64, 23);
             this.add.TabIndex = 2;
             this.add.Text = "Add";
-            this.add.Click += new System.EventHandler(this.add_Click);
+            this.add.Click += new System.EventHandler(this.addPartner_Click);
             // 
             // ok
             // 

@@ -56,7 +56,7 @@ namespace VelleRia.View
 
         #region Event Handlers
 
-        private void add_Click(object sender, EventArgs e)
+        private void addPartner_Click(object sender, EventArgs e)
         {
             if (friendsCBox.SelectedItem != null && !partnersList.Items.Contains(friendsCBox.SelectedItem))
                 partnersList.Items.Add(friendsCBox.SelectedItem);

@@ -30,7 +30,7 @@ namespace VelleRia.Tests
             Environment.CurrentDirectory = Dir;
             Environment.SetEnvironmentVariable("STUB_LOG", Path.Combine(Dir, "opened.log"));
             Environment.SetEnvironmentVariable("OUTLOOK_STUB_DIR", Path.Combine(Dir, "outlook"));
-            string programs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/programs"));
+            string programs = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(Sandbox).Assembly.Location), "../../../../../stubs/programs"));
             if (!Environment.GetEnvironmentVariable("PATH").StartsWith(programs))
                 Environment.SetEnvironmentVariable("PATH", programs + ":" + Environment.GetEnvironmentVariable("PATH"));
             if (userName != null)
@@ -86,6 +86,18 @@ namespace VelleRia.Tests
             }
         }
 
+        /// <summary>The newest open form of that type (dialogs shown without blocking).</summary>
+        public static T Open<T>() where T : Form
+        {
+            return System.Linq.Enumerable.Last(System.Linq.Enumerable.OfType<T>(Application.OpenForms));
+        }
+
+        /// <summary>Raises the timer's Tick, as a minute passing does.</summary>
+        public static void Tick(Timer timer)
+        {
+            typeof(Timer).GetMethod("OnTick", Flags).Invoke(timer, new object[] { EventArgs.Empty });
+        }
+
         public static Controller Ctrl(MainWindow w)
         {
             return Get<Controller>(w, "controller");
@@ -93,28 +105,39 @@ namespace VelleRia.Tests
     }
 
     /// <summary>
-    /// Answers every modal dialog (message boxes) that opens while it lives, and keeps their
-    /// captions and texts.
+    /// Answers every modal dialog (message boxes, the note and reminder dialogs) that opens while
+    /// it lives, and keeps their captions and texts. By default it presses the dialog's OK
+    /// button (AcceptButton) or else gives it the result; fill can fill the dialog in first.
     /// </summary>
     public sealed class Answer : IDisposable
     {
         public readonly List<string> Seen = new List<string>();
         private readonly Timer timer = new Timer { Interval = 50 };
 
-        public Answer(DialogResult result)
+        public Answer(DialogResult result, Action<Form> fill = null)
         {
             timer.Tick += delegate
             {
                 foreach (Form f in new List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
                 {
-                    if (f.Modal && f.Visible)
-                    {
-                        string text = f.Text;
-                        foreach (Control c in f.Controls)
-                            text += " " + c.Text;
-                        Seen.Add(text);
+                    if (!f.Modal || !f.Visible)
+                        continue;
+                    string text = f.Text;
+                    foreach (Control c in f.Controls)
+                        text += " " + c.Text;
+                    // Mono's message box draws its text itself.
+                    FieldInfo message = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (message != null)
+                        text += " " + message.GetValue(f);
+                    Seen.Add(text);
+                    if (fill != null)
+                        fill(f);
+                    if (result == DialogResult.OK && f.AcceptButton is Button)
+                        ((Button)f.AcceptButton).PerformClick();
+                    else if (result == DialogResult.Cancel && f.CancelButton is Button)
+                        ((Button)f.CancelButton).PerformClick();
+                    else
                         f.DialogResult = result;
-                    }
                 }
             };
             timer.Start();
