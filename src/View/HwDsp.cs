@@ -271,9 +271,9 @@ namespace VelleRia.View
 
                 foreach (string file in filesPath)
                 {
-                    // The file name is the text after the last backslash. For example,
-                    // "C:\a\b.pdf" gives "b.pdf".
-                    string[] path = file.Split('\\');
+                    // The file name is the text after the last backslash or slash. For example,
+                    // "C:\a\b.pdf" and "/home/a/b.pdf" give "b.pdf".
+                    string[] path = file.Split('\\', '/');
                     try
                     {
                         // A key state value of 8 is the Ctrl key. With Ctrl held, the file is
