@@ -21,7 +21,7 @@ namespace VelleRia.Model
             base.remDesc = string.Empty;
             base.outlookItemID = string.Empty;
             base.outlookItem = null;
-            this.duration = new DateTime(1, 1, 1, 3, 0, 0);
+            this.duration = new DateTime(2000, 1, 1, 3, 0, 0);
             this.velleRiaID = Guid.NewGuid().ToString();
         }
         public Exam(string eName, DateTime eDate, Course eCourse)
@@ -33,7 +33,7 @@ namespace VelleRia.Model
             base.remDesc = string.Empty;
             base.outlookItemID = string.Empty;
             base.outlookItem = null;
-            this.duration = new DateTime(1, 1, 1, 3, 0, 0);
+            this.duration = new DateTime(2000, 1, 1, 3, 0, 0);
             this.velleRiaID = Guid.NewGuid().ToString();
         }
 
@@ -88,7 +88,7 @@ namespace VelleRia.Model
                 int hour=3, minute=0;
                 int.TryParse(split[0], out hour);
                 int.TryParse(split[1], out minute);
-                exam.duration = new DateTime(1, 1, 1, hour, minute, 0);
+                exam.duration = new DateTime(2000, 1, 1, hour, minute, 0);
             }
             if (Elm.GetElementsByTagName("ExamUniqueID").Item(0) is XmlElement)
             {
