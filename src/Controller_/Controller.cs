@@ -150,9 +150,20 @@ namespace VelleRia.Controller_ {
         public static void sendMailTo(string email) {
             if (email != null && email.Length > 0) {
                 Clipboard.SetText(email);
-                Process.Start("mailto:" + email);
+                shellOpen("mailto:" + email);
             }
         }//End sendMailTo
+
+        /// <summary>
+        /// Opens a document or an address with the program the system has for it. Mono's shell
+        /// finds none, so there it goes to xdg-open.
+        /// </summary>
+        internal static Process shellOpen(string what) {
+            if (Environment.OSVersion.Platform == PlatformID.Unix) {
+                return Process.Start("xdg-open", "\"" + what + "\"");
+            }
+            return Process.Start(what);
+        }
 
         public string getCurrSemDir() {
             return mainWindow.getSelectedSem().SemDir;
@@ -237,8 +248,8 @@ namespace VelleRia.Controller_ {
 
         private void checkUpdatesThread(object sMsg) {
             // Runs its own message loop so the dialog lives on this background thread, independent
-            // of the main window's loop.
-            if (sMsg is bool) { new UpdateDlg(mainWindow.getSelectedLang(), (bool)sMsg, this); Application.Run(); }
+            // of the main window's loop; the loop ends when the dialog is disposed.
+            if (sMsg is bool) { Application.Run(new UpdateDlg(mainWindow.getSelectedLang(), (bool)sMsg, this)); }
         }//showCheckUpdateDlg
 
         public void downloadFile(object downData) {

@@ -93,14 +93,13 @@ namespace VelleRia.View
             newVerLabel.Text = lang.VersionUpToDate;
             if (!showMsg)
             {
-                Application.ExitThread();
-                Dispose();
+                // Disposed on the dialog's own thread, whose loop then ends.
+                BeginInvoke(new MethodInvoker(Dispose));
             }
         }
 
         private void Close_Click(object sender, EventArgs e)
         {
-            Application.ExitThread();
             Dispose();
         }
 
@@ -147,13 +146,24 @@ namespace VelleRia.View
         {
             try
             {
-                if (Process.Start(Path.GetFileName(filename)) != null)
+                if (Controller.shellOpen(Path.GetFileName(filename)) != null)
                 {
-                    Application.ExitThread();
                     Dispose();
                 }
             }
             catch (Exception) { }
+        }
+
+        /// <summary>
+        /// Application.Run shows the dialog; the start-up check stays hidden until it finds a
+        /// newer version.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            base.SetVisibleCore(value && (showMsg || downloadButton.Enabled));
+            // A hidden dialog gets its window too, so that it can be disposed on its own thread.
+            if (!IsHandleCreated)
+                CreateHandle();
         }
 
         protected override void Dispose(bool disposing)

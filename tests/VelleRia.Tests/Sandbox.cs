@@ -23,6 +23,7 @@ namespace VelleRia.Tests
 
         public Sandbox(string userName = "Dana", string extraPrefs = "")
         {
+            WebSite.Start();
             Dir = Path.Combine(Path.GetTempPath(), "velleria-" + Guid.NewGuid().ToString("N"));
             School = Dir + "/school\\";
             Directory.CreateDirectory(Path.Combine(Dir, "school"));
