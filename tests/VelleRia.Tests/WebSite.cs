@@ -37,7 +37,11 @@ namespace VelleRia.Tests
             string port = server.StandardOutput.ReadLine();
             Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
             Environment.SetEnvironmentVariable("no_proxy", "");
-            AppDomain.CurrentDomain.ProcessExit += delegate { server.Kill(); };
+            AppDomain.CurrentDomain.ProcessExit += delegate
+            {
+                server.Kill();
+                Directory.Delete(Sites, true);
+            };
         }
 
         /// <summary>Writes the update site's version.xml.</summary>

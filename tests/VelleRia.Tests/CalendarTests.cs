@@ -1,0 +1,148 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using Microsoft.Office.Interop.Outlook;
+using VelleRia.Controller_;
+using VelleRia.Model;
+using VelleRia.View;
+using Xunit;
+
+namespace VelleRia.Tests
+{
+    public class CalendarTests
+    {
+        private static XmlDocument[] items(Sandbox box, string folder)
+        {
+            string dir = Path.Combine(box.Dir, "outlook", folder);
+            return (Directory.Exists(dir) ? Directory.GetFiles(dir) : new string[0]).Select(f =>
+            {
+                XmlDocument doc = new XmlDocument();
+                doc.Load(f);
+                return doc;
+            }).ToArray();
+        }
+
+        private static string value(XmlDocument item, string name)
+        {
+            return item.DocumentElement.ChildNodes.Cast<XmlElement>().Single(e => e.GetAttribute("name") == name).InnerText;
+        }
+
+        private static void addExam(MainWindow w, string name, DateTime at)
+        {
+            Ui.Get<ComboBox>(w, "examCourseCBox").SelectedIndex = 0;
+            Ui.Get<TextBox>(w, "examName").Text = name;
+            Ui.Get<DateTimePicker>(w, "examDate").Value = at;
+            Ui.Get<DateTimePicker>(w, "examTime").Value = at;
+            Ui.Click(w, "addExam_Click");
+        }
+
+        [Fact]
+        public void OutlookGetsTasksAndAppointmentsThatFollowTheProgramAfterARestart()
+        {
+            using (Sandbox box = new Sandbox("Dana", "<AddToOutlook>True</AddToOutlook>"))
+            {
+                MainWindow w = box.Start();
+                CourseTests.AddSemester(w, "Fall");
+                CourseTests.AddCourse(w, "Calculus");
+                DateTime due = DateTime.Today.AddDays(5).AddHours(12), exam = DateTime.Today.AddDays(9).AddHours(9);
+                HomeworkTests.AddHw(w, due);
+                addExam(w, "Final", exam);
+
+                XmlDocument task = items(box, "tasks").Single(), appointment = items(box, "calendar").Single();
+                Assert.Equal("Assignment Num 1 In Calculus", value(task, "Subject"));
+                Assert.Equal(due, DateTime.Parse(value(task, "DueDate")));
+                Assert.Equal("Final In Calculus", value(appointment, "Subject"));
+                Assert.Equal(exam, DateTime.Parse(value(appointment, "Start")));
+                Assert.Equal("180", value(appointment, "Duration"));
+                Ui.Ctrl(w).close();
+                w.Dispose();
+
+                w = box.Start();
+                HwData hw = w.getSelectedSem().HwList.Single();
+                Exam final = w.getSelectedSem().ExamList.Single();
+                hw.SubmissionDate = due.AddDays(1);
+                hw.SolvedQuestionNum = 2;
+                final.Duration = new DateTime(2000, 1, 1, 2, 0, 0);
+                task = items(box, "tasks").Single();
+                Assert.Equal(due.AddDays(1), DateTime.Parse(value(task, "DueDate")));
+                Assert.Equal("50", value(task, "PercentComplete"));
+                Assert.Equal("120", value(items(box, "calendar").Single(), "Duration"));
+
+                // Completed in Outlook: the homework is submitted.
+                ((TaskItem)hw.OutlookItem).Complete = true;
+                Assert.True(hw.Submitted);
+                w.Dispose();
+            }
+        }
+
+        [Fact]
+        public void WithOutlookOffNothingIsWritten()
+        {
+            using (Sandbox box = new Sandbox())
+            {
+                MainWindow w = box.Start();
+                CourseTests.AddSemester(w, "Fall");
+                CourseTests.AddCourse(w, "Calculus");
+                HomeworkTests.AddHw(w, DateTime.Now.AddDays(2));
+                addExam(w, "Final", DateTime.Now.AddDays(3));
+                Assert.False(Directory.Exists(Path.Combine(box.Dir, "outlook")));
+                Assert.Null(w.getSelectedSem().HwList.Single().OutlookItem);
+                w.Dispose();
+            }
+        }
+
+        [Fact]
+        public void GoogleCalendarGetsNewHomeworkAndExams()
+        {
+            using (Sandbox box = new Sandbox())
+            {
+                MainWindow w = box.Start();
+                PrefDlg prefs = Ui.Get<PrefDlg>(w, "prefDlg");
+                Ui.Get<CheckBox>(prefs, "addToGoogleCalendar").Checked = true;
+                Ui.Get<TextBox>(prefs, "googleUser").Text = "dana";
+                Ui.Get<TextBox>(prefs, "googlePass").Text = "s3cret";
+                Ui.Get<CheckBox>(prefs, "changeAddress").Checked = true;
+                string calendar = "c" + Guid.NewGuid().ToString("N") + "%40group.calendar.google.com";
+                Ui.Get<TextBox>(prefs, "calendarAddress").Text = "http://www.google.com/calendar/feeds/" + calendar + "/public/basic";
+                Assert.Equal(calendar, Ui.Get<TextBox>(prefs, "calendarAddress").Text);
+                Ui.Click(prefs, "update_Click");
+                Ui.Ctrl(w).savePrefData();
+                string saved = File.ReadAllText(Path.Combine(box.Dir, "prefs.xml"));
+                Assert.Contains("<GoogleUserName>dana@gmail.com</GoogleUserName>", saved);
+                Assert.DoesNotContain("s3cret", saved);
+                Assert.Equal("s3cret", PrefData.fromXml(parse(saved)).GooglePass);
+
+                CourseTests.AddSemester(w, "Fall");
+                CourseTests.AddCourse(w, "Calculus");
+                DateTime due = DateTime.Today.AddDays(4).AddHours(23);
+                HomeworkTests.AddHw(w, due);
+                addExam(w, "Final", DateTime.Today.AddDays(8).AddHours(9));
+                string dir = Path.Combine(WebSite.Calendar, Uri.UnescapeDataString(calendar));
+                Assert.True(WebTests.Until(() => Directory.Exists(dir) && Directory.GetFiles(dir).Length == 2));
+                XmlDocument[] entries = Directory.GetFiles(dir).OrderBy(f => f).Select(f => parse2(f)).ToArray();
+                Assert.Equal(new[] { "Assignment Num 1 In Calculus", "Final In Calculus" },
+                             entries.Select(e => e.GetElementsByTagName("title")[0].InnerText).OrderBy(t => t).ToArray());
+                XmlElement when = (XmlElement)entries.Single(e => e.InnerXml.Contains("Assignment")).GetElementsByTagName("gd:when")[0];
+                Assert.Equal(due, XmlConvert.ToDateTime(when.GetAttribute("startTime"), XmlDateTimeSerializationMode.Local));
+                Ui.Ctrl(w).close();
+                w.Dispose();
+            }
+        }
+
+        private static XmlElement parse(string xml)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xml);
+            return doc.DocumentElement;
+        }
+
+        private static XmlDocument parse2(string file)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(file);
+            return doc;
+        }
+    }
+}
