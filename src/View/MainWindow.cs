@@ -153,13 +153,8 @@ namespace VelleRia.View
             icqColumn.HeaderText = lang.ICQ;
             skypeColumn.HeaderText = lang.Skype;
 
-            int hwFilter = hwFilterCBox.SelectedIndex, examFilter = examFilterCBox.SelectedIndex;
-            hwFilterCBox.Items.Clear();
-            hwFilterCBox.Items.AddRange(new object[] { lang.AllAss, lang.Notsubmited });
-            hwFilterCBox.SelectedIndex = hwFilter < 0 ? 0 : hwFilter;
-            examFilterCBox.Items.Clear();
-            examFilterCBox.Items.AddRange(new object[] { lang.AllExams, lang.NotTookPlace, lang.TookPlace });
-            examFilterCBox.SelectedIndex = examFilter < 0 ? 0 : examFilter;
+            setItems(hwFilterCBox, lang.AllAss, lang.Notsubmited);
+            setItems(examFilterCBox, lang.AllExams, lang.NotTookPlace, lang.TookPlace);
 
             RightToLeft = lang.RightToLeft;
             bool rtl = (lang.RightToLeft == RightToLeft.Yes);
@@ -167,7 +162,27 @@ namespace VelleRia.View
             mainTabControl.RightToLeftLayout = rtl;
             foreach (MirroedPanel panel in new MirroedPanel[] { topPanel, welcomePanel, coursesPanel, hwTopPanel, examsTopPanel, friendsPanel })
                 panel.Mirrored = rtl;
-            refreshAll();
+            refreshCourses();
+            refreshHwList();
+            foreach (ExamDsp dsp in examPanel.Controls)
+                dsp.langChanged(lang);
+            refreshSummary();
+        }
+
+        /// <summary>
+        /// Fills a filter list the first time, and later only renames its items, so the
+        /// selection stays.
+        /// </summary>
+        private static void setItems(ComboBox list, params string[] items)
+        {
+            if (list.Items.Count == 0)
+            {
+                list.Items.AddRange(items);
+                list.SelectedIndex = 0;
+                return;
+            }
+            for (int i = 0; i < items.Length; i++)
+                list.Items[i] = items[i];
         }
 
         public void refreshSemesterList()
