@@ -29,26 +29,15 @@ namespace VelleRia.Tests
             return item.DocumentElement.ChildNodes.Cast<XmlElement>().Single(e => e.GetAttribute("name") == name).InnerText;
         }
 
-        private static void addExam(MainWindow w, string name, DateTime at)
-        {
-            Ui.Get<ComboBox>(w, "examCourseCBox").SelectedIndex = 0;
-            Ui.Get<TextBox>(w, "examName").Text = name;
-            Ui.Get<DateTimePicker>(w, "examDate").Value = at;
-            Ui.Get<DateTimePicker>(w, "examTime").Value = at;
-            Ui.Click(w, "addExam_Click");
-        }
-
         [Fact]
         public void OutlookGetsTasksAndAppointmentsThatFollowTheProgramAfterARestart()
         {
             using (Sandbox box = new Sandbox("Dana", "<AddToOutlook>True</AddToOutlook>"))
             {
-                MainWindow w = box.Start();
-                CourseTests.AddSemester(w, "Fall");
-                CourseTests.AddCourse(w, "Calculus");
+                MainWindow w = box.StartWithCourse();
                 DateTime due = DateTime.Today.AddDays(5).AddHours(12), exam = DateTime.Today.AddDays(9).AddHours(9);
                 HomeworkTests.AddHw(w, due);
-                addExam(w, "Final", exam);
+                ExamTests.AddExam(w, "Final", exam);
 
                 XmlDocument task = items(box, "tasks").Single(), appointment = items(box, "calendar").Single();
                 Assert.Equal("Assignment Num 1 In Calculus", value(task, "Subject"));
@@ -82,11 +71,9 @@ namespace VelleRia.Tests
         {
             using (Sandbox box = new Sandbox())
             {
-                MainWindow w = box.Start();
-                CourseTests.AddSemester(w, "Fall");
-                CourseTests.AddCourse(w, "Calculus");
+                MainWindow w = box.StartWithCourse();
                 HomeworkTests.AddHw(w, DateTime.Now.AddDays(2));
-                addExam(w, "Final", DateTime.Now.AddDays(3));
+                ExamTests.AddExam(w, "Final", DateTime.Now.AddDays(3));
                 Assert.False(Directory.Exists(Path.Combine(box.Dir, "outlook")));
                 Assert.Null(w.getSelectedSem().HwList.Single().OutlookItem);
                 w.Dispose();
@@ -118,7 +105,7 @@ namespace VelleRia.Tests
                 CourseTests.AddCourse(w, "Calculus");
                 DateTime due = DateTime.Today.AddDays(4).AddHours(23);
                 HomeworkTests.AddHw(w, due);
-                addExam(w, "Final", DateTime.Today.AddDays(8).AddHours(9));
+                ExamTests.AddExam(w, "Final", DateTime.Today.AddDays(8).AddHours(9));
                 string dir = Path.Combine(WebSite.Calendar, Uri.UnescapeDataString(calendar));
                 Assert.True(WebTests.Until(() => Directory.Exists(dir) && Directory.GetFiles(dir).Length == 2));
                 XmlDocument[] entries = Directory.GetFiles(dir).OrderBy(f => f).Select(f => parse2(f)).ToArray();

@@ -81,10 +81,25 @@ namespace VelleRia.Tests
                 w = box.Start();
                 Assert.Equal("Spring-" + Year, w.getSelectedSem().Name);
 
+                // The start semester: the last chosen one when the preference is on, else the first.
+                AddSemester(w, "Winter");
+                Ui.Get<ComboBox>(w, "semesterCBox").SelectedIndex = 1;
+                Ui.Ctrl(w).getPrefData().SaveLastSelectedSemester = true;
+                Ui.Ctrl(w).close();
+                w.Dispose();
+                w = box.Start();
+                Assert.Equal("Winter-" + Year, w.getSelectedSem().Name);
+                Ui.Ctrl(w).getPrefData().SaveLastSelectedSemester = false;
+                Ui.Ctrl(w).close();
+                w.Dispose();
+                w = box.Start();
+                Assert.Equal("Spring-" + Year, w.getSelectedSem().Name);
+                Ui.Click(w, "browseSem_Click");
+                Assert.Contains("explorer " + box.School + "Spring-" + Year, box.Opened());
+
                 using (Answer answer = new Answer(DialogResult.Yes))
                     Ui.Click(w, "deleteSem_Click");
-                Assert.Empty(Ui.Ctrl(w).getSemestersList());
-                Assert.Null(w.getSelectedSem());
+                Assert.Equal(new[] { "Winter-" + Year }, Ui.Ctrl(w).getSemestersList().Select(s => s.Name).ToArray());
                 Assert.False(Directory.Exists(box.Dir + "/school/Spring-" + Year));
                 w.Dispose();
             }

@@ -11,7 +11,7 @@ namespace VelleRia.Tests
 {
     public class ExamTests
     {
-        private static void addExam(MainWindow w, string name, DateTime at)
+        internal static void AddExam(MainWindow w, string name, DateTime at)
         {
             Ui.Get<ComboBox>(w, "examCourseCBox").SelectedIndex = 0;
             Ui.Get<TextBox>(w, "examName").Text = name;
@@ -30,16 +30,15 @@ namespace VelleRia.Tests
         {
             using (Sandbox box = new Sandbox())
             {
-                MainWindow w = box.Start();
+                MainWindow w = box.StartWithCourse();
                 Ui.Get<TabControl>(w, "mainTabControl").SelectedIndex = 3;
-                CourseTests.AddSemester(w, "Fall");
-                Course calc = CourseTests.AddCourse(w, "Calculus");
+                Course calc = w.getSelectedSem().Courses["Calculus"];
                 DateTime next = DateTime.Now.AddDays(20), past = DateTime.Now.AddDays(-3);
-                addExam(w, "Final", next);
-                addExam(w, "Quiz", past);
+                AddExam(w, "Final", next);
+                AddExam(w, "Quiz", past);
                 using (Answer answer = new Answer(DialogResult.OK))
                 {
-                    addExam(w, "Again", next);
+                    AddExam(w, "Again", next);
                     Assert.Contains("already has an exam", answer.Seen.Single());
                 }
                 Assert.Equal(new[] { "Quiz", "Final" }, displays(w).Select(d => d.Exam.Name).ToArray());

@@ -109,9 +109,7 @@ namespace VelleRia.Tests
         {
             using (Sandbox box = new Sandbox())
             {
-                MainWindow w = box.Start();
-                CourseTests.AddSemester(w, "Fall");
-                CourseTests.AddCourse(w, "Calculus");
+                MainWindow w = box.StartWithCourse();
                 DateTime now = DateTime.Now;
                 HomeworkTests.AddHw(w, now.AddDays(-2));
                 HomeworkTests.AddHw(w, now.AddDays(-1));

@@ -41,9 +41,8 @@ namespace VelleRia.Tests
         {
             using (Sandbox box = new Sandbox())
             {
-                MainWindow w = box.Start();
-                CourseTests.AddSemester(w, "Fall");
-                Course calc = CourseTests.AddCourse(w, "Calculus");
+                MainWindow w = box.StartWithCourse();
+                Course calc = w.getSelectedSem().Courses["Calculus"];
                 DateTime now = DateTime.Now;
                 AddHw(w, now.AddDays(7));
                 AddHw(w, now.AddDays(-1));
@@ -74,9 +73,7 @@ namespace VelleRia.Tests
         {
             using (Sandbox box = new Sandbox())
             {
-                MainWindow w = box.Start();
-                CourseTests.AddSemester(w, "Fall");
-                CourseTests.AddCourse(w, "Calculus");
+                MainWindow w = box.StartWithCourse();
                 AddHw(w, DateTime.Now.AddDays(3));
                 AddHw(w, DateTime.Now.AddDays(4));
                 using (Answer answer = new Answer(DialogResult.OK))
@@ -106,22 +103,25 @@ namespace VelleRia.Tests
         }
 
         [Fact]
-        public void NoteReminderAndDroppedFilesGoWithTheHomework()
+        public void NoteReminderMailLinkProgressAndDroppedFilesWorkOnADisplay()
         {
             using (Sandbox box = new Sandbox())
             {
-                MainWindow w = box.Start();
-                CourseTests.AddSemester(w, "Fall");
-                CourseTests.AddCourse(w, "Calculus");
+                MainWindow w = box.StartWithCourse();
+                Ui.Get<TabControl>(w, "mainTabControl").SelectedIndex = 2;
                 AddHw(w, DateTime.Now.AddDays(3));
                 HwDsp dsp = Displays(w)[0];
                 HwData hw = dsp.HomeWork;
+
+                Ui.Get<NumericUpDown>(dsp, "qDone").Value = 3;
+                Assert.Equal(3, hw.SolvedQuestionNum);
+                Assert.Equal(75, Ui.Get<ProgressBar>(dsp, "hwProgress").Value);
+                Ui.Click(dsp, "taName_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
 
                 using (new Answer(DialogResult.OK, f => f.Controls[0].Controls.OfType<TextBox>().Single().Text = "bring the tables"))
                     Ui.Click(dsp, "hwNote_DoubleClick");
                 Assert.Equal("bring the tables", hw.HWNote);
 
-                DateTime at = DateTime.Now.AddDays(2);
                 using (new Answer(DialogResult.OK, f => f.Controls[0].Controls.OfType<TextBox>().Single().Text = "start it"))
                     Ui.Click(dsp, "reminder_DoubleClick");
                 Assert.True(dsp.RemOn);
@@ -145,6 +145,7 @@ namespace VelleRia.Tests
                 data = new DataObject(DataFormats.FileDrop, new[] { file + ".2" });
                 Ui.Click(dsp, "HwDsp_DragDrop", new DragEventArgs(data, 8, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
                 Assert.False(File.Exists(file + ".2"));
+                Assert.Contains("xdg-open mailto:yossi@uni.example", box.Opened());
 
                 Ui.Ctrl(w).close();
                 w.Dispose();

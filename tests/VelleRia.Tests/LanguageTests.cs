@@ -31,14 +31,10 @@ namespace VelleRia.Tests
                 string languages = Path.Combine(Path.GetDirectoryName(typeof(MainWindow).Assembly.Location), "Languages");
                 Directory.CreateDirectory(Path.Combine(box.Dir, "Languages"));
                 File.Copy(Path.Combine(languages, "Hebrew.xml"), Path.Combine(box.Dir, "Languages", "Hebrew.xml"));
-                MainWindow w = box.Start();
+                MainWindow w = box.StartWithCourse();
                 Ui.Get<TabControl>(w, "mainTabControl").SelectedIndex = 3;
-                CourseTests.AddSemester(w, "Fall");
-                CourseTests.AddCourse(w, "Calculus");
                 HomeworkTests.AddHw(w, DateTime.Now.AddDays(2));
-                Ui.Get<ComboBox>(w, "examCourseCBox").SelectedIndex = 0;
-                Ui.Get<TextBox>(w, "examName").Text = "Final";
-                Ui.Click(w, "addExam_Click");
+                ExamTests.AddExam(w, "Final", DateTime.Now);
                 ExamDsp exam = Ui.Get<FlowLayoutPanel>(w, "examPanel").Controls.Cast<ExamDsp>().Single();
 
                 choose(w, "עברית");

@@ -48,6 +48,15 @@ namespace VelleRia.Tests
             return w;
         }
 
+        /// <summary>Starts the program with a semester "Fall" holding a course "Calculus".</summary>
+        public MainWindow StartWithCourse()
+        {
+            MainWindow w = Start();
+            CourseTests.AddSemester(w, "Fall");
+            CourseTests.AddCourse(w, "Calculus");
+            return w;
+        }
+
         /// <summary>Whatever the stand-ins for iexplore, explorer and xdg-open were asked to open.</summary>
         public string Opened()
         {

@@ -90,9 +90,7 @@ namespace VelleRia.Tests
         {
             using (Sandbox box = new Sandbox())
             {
-                MainWindow w = box.Start();
-                CourseTests.AddSemester(w, "Fall");
-                CourseTests.AddCourse(w, "Calculus");
+                MainWindow w = box.StartWithCourse();
                 HomeworkTests.AddHw(w, DateTime.Now.AddDays(3));
                 HwDsp dsp = HomeworkTests.Displays(w)[0];
                 DataObject link = new DataObject(DataFormats.UnicodeText, "http://files.velleria.example/lectures/lecture1.txt");
