@@ -294,14 +294,15 @@ namespace VelleRia.View
             {
                 // Anything that is not a file list is taken to be a URL. The last segment after a
                 // '/' becomes the name of the downloaded file, and the download runs on its own
-                // thread, which the controller tracks.
+                // thread, which the controller tracks. The folder goes with one closing
+                // backslash: CourseDir gives homework folders without it.
                 string urlPath = e.Data.GetData(DataFormats.UnicodeText).ToString();
                 urlPath = Controller.decodeUrl(urlPath);
                 String p = urlPath;
                 String[] urlParts = p.Split('/');
                 Thread t = new Thread(new ParameterizedThreadStart(ctrl.downloadFile));
                 ctrl.addThread(t);
-                t.Start(new DownloadInfo(urlPath, hw.Directory, urlParts[urlParts.Length - 1]));
+                t.Start(new DownloadInfo(urlPath, hw.Directory.TrimEnd('\\') + "\\", urlParts[urlParts.Length - 1]));
             }
         }
 

@@ -93,10 +93,13 @@ namespace VelleRia.Tests
                 MainWindow w = box.StartWithCourse();
                 HomeworkTests.AddHw(w, DateTime.Now.AddDays(3));
                 HwDsp dsp = HomeworkTests.Displays(w)[0];
+                // As a renamed course leaves them: homework folders without a closing backslash.
+                dsp.HomeWork.Course.CourseDir = dsp.HomeWork.Course.CourseDir;
+                Assert.False(dsp.HomeWork.Directory.EndsWith("\\"));
                 DataObject link = new DataObject(DataFormats.UnicodeText, "http://files.velleria.example/lectures/lecture1.txt");
                 Ui.Click(dsp, "HwDsp_DragDrop", new DragEventArgs(link, 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link));
 
-                string file = dsp.HomeWork.Directory.Replace('\\', '/') + "lecture1.txt";
+                string file = dsp.HomeWork.Directory.Replace('\\', '/') + "/lecture1.txt";
                 Assert.True(Until(() => File.Exists(file) && new FileInfo(file).Length > 0));
                 Assert.StartsWith("Lecture 1", File.ReadAllText(file));
                 DownloadWin win = null;
