@@ -57,9 +57,7 @@ namespace VelleRia.Tests
                 filter.SelectedIndex = 2;
                 Assert.Equal(new[] { "Quiz" }, displays(w).Select(d => d.Exam.Name).ToArray());
 
-                typeof(MainWindow).GetMethod("examDsp_MouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(w, new object[] { displays(w)[0], new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
-                Ui.Get<ContextMenuStrip>(w, "examMenu").Close();
+                Ui.RightClick(w, displays(w)[0], "examDsp_MouseDown", "examMenu");
                 using (new Answer(DialogResult.Yes))
                     Ui.Click(w, "deleteExamMenuItem_Click");
                 Assert.Empty(displays(w));

@@ -31,9 +31,7 @@ namespace VelleRia.Tests
 
         private static void rightClick(MainWindow w, HwDsp dsp)
         {
-            typeof(MainWindow).GetMethod("hwDsp_MouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(w, new object[] { dsp, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
-            Ui.Get<ContextMenuStrip>(w, "hwMenu").Close();
+            Ui.RightClick(w, dsp, "hwDsp_MouseDown", "hwMenu");
         }
 
         [Fact]

@@ -102,6 +102,13 @@ namespace VelleRia.Tests
             return System.Linq.Enumerable.Last(System.Linq.Enumerable.OfType<T>(Application.OpenForms));
         }
 
+        /// <summary>A right click on a display: the main window opens its menu, closed again here.</summary>
+        public static void RightClick(MainWindow w, Control display, string handler, string menu)
+        {
+            w.GetType().GetMethod(handler, Flags).Invoke(w, new object[] { display, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
+            Get<ContextMenuStrip>(w, menu).Close();
+        }
+
         /// <summary>Raises the timer's Tick, as a minute passing does.</summary>
         public static void Tick(Timer timer)
         {
