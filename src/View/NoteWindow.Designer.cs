@@ -37,7 +37,9 @@ namespace VelleRia.View
             this.mirroedPanel1.Controls.Add(this.ok);
             this.mirroedPanel1.Controls.Add(this.cancel);
             this.mirroedPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.mirroedPanel1.Location = new System.Drawing.Point(0, 0);
             this.mirroedPanel1.Name = "mirroedPanel1";
+            this.mirroedPanel1.Size = new System.Drawing.Size(340, 210);
             // 
             // label1
             // 

@@ -116,8 +116,14 @@ namespace VelleRia.Tests
                 Assert.Equal(75, Ui.Get<ProgressBar>(dsp, "hwProgress").Value);
                 Ui.Click(dsp, "taName_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
 
-                using (new Answer(DialogResult.OK, f => f.Controls[0].Controls.OfType<TextBox>().Single().Text = "bring the tables"))
+                bool inside = false;
+                using (new Answer(DialogResult.OK, f =>
+                {
+                    f.Controls[0].Controls.OfType<TextBox>().Single().Text = "bring the tables";
+                    inside = f.Controls[0].Controls.Cast<Control>().Where(c => !(c is Label)).All(c => f.ClientRectangle.Contains(c.Bounds));
+                }))
                     Ui.Click(dsp, "hwNote_DoubleClick");
+                Assert.True(inside);
                 Assert.Equal("bring the tables", hw.HWNote);
 
                 using (new Answer(DialogResult.OK, f => f.Controls[0].Controls.OfType<TextBox>().Single().Text = "start it"))
