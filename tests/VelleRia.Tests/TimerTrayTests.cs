@@ -99,9 +99,11 @@ namespace VelleRia.Tests
         {
             using (Sandbox box = new Sandbox())
             {
-                // Started as ./start does, through Mono's runtime under the program's name.
-                string exe = typeof(MainWindow).Assembly.Location;
-                ProcessStartInfo start = new ProcessStartInfo(Path.Combine(Path.GetDirectoryName(exe), "VelleRia"), "\"" + exe + "\"")
+                // Started as ./start does, through Mono's runtime under the program's name in the
+                // build folder, which each ./start builds again first.
+                string src = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(Sandbox).Assembly.Location), "../../../../../src"));
+                string exe = Path.Combine(src, "bin/Debug/net48/VelleRia.exe");
+                ProcessStartInfo start = new ProcessStartInfo(Path.Combine(src, "bin/Debug/net48/VelleRia"), "\"" + exe + "\"")
                 {
                     WorkingDirectory = box.Dir,
                     UseShellExecute = false
@@ -109,6 +111,8 @@ namespace VelleRia.Tests
                 using (Process first = Process.Start(start))
                 {
                     System.Threading.Thread.Sleep(4000);
+                    using (Process build = Process.Start(new ProcessStartInfo("dotnet", "build \"" + src + "\" -nologo -v q") { UseShellExecute = false }))
+                        Assert.True(build.WaitForExit(120000));
                     using (Process second = Process.Start(start))
                     {
                         Assert.True(second.WaitForExit(15000));
