@@ -136,6 +136,7 @@ namespace VelleRia.View
 
         public void startDlg()
         {
+            dirCng = false;
             this.prefTabControl.SelectedIndex = 0;
             this.DesktopLocation = startLoc;
             this.Visible = true;
@@ -190,7 +191,7 @@ namespace VelleRia.View
             prefData.GooglePass = googlePass.Text;
             // When no custom address is given, the user name is stored as the address.
             // updateFields relies on this equality to tell whether an address was customised.
-            prefData.GoogleCalendarAddress = calendarAddress.Text.Length != 0 && changeAddress.Checked? calendarAddress.Text : googleUser.Text;
+            prefData.GoogleCalendarAddress = calendarAddress.Text.Length != 0 && changeAddress.Checked? calendarAddress.Text : prefData.GoogleUserName;
 
             if (!Directory.Exists(homeDirLable.Text))
             {

@@ -90,29 +90,39 @@ namespace VelleRia.Tests
                 Ui.Get<CheckBox>(prefs, "addToGoogleCalendar").Checked = true;
                 Ui.Get<TextBox>(prefs, "googleUser").Text = "dana";
                 Ui.Get<TextBox>(prefs, "googlePass").Text = "s3cret";
+                Ui.Click(prefs, "update_Click");
+                Ui.Ctrl(w).close();
+                w.Dispose();
+                string saved = File.ReadAllText(Path.Combine(box.Dir, "prefs.xml"));
+                Assert.Contains("<GoogleUserName>dana@gmail.com</GoogleUserName>", saved);
+                Assert.Contains("<GoogleCalendarAddress>dana@gmail.com</GoogleCalendarAddress>", saved);
+                Assert.DoesNotContain("s3cret", saved);
+                Assert.Equal("s3cret", PrefData.fromXml(parse(saved)).GooglePass);
+
+                // Without a custom address entries go to the user's own calendar.
+                w = box.Start();
+                prefs = Ui.Get<PrefDlg>(w, "prefDlg");
+                Assert.False(Ui.Get<CheckBox>(prefs, "changeAddress").Checked);
+                CourseTests.AddSemester(w, "Fall");
+                CourseTests.AddCourse(w, "Calculus");
+                DateTime due = DateTime.Today.AddDays(4).AddHours(23);
+                HomeworkTests.AddHw(w, due);
+                string own = Path.Combine(WebSite.Calendar, "dana@gmail.com");
+                Assert.True(WebTests.Until(() => Directory.Exists(own) && Directory.GetFiles(own).Length == 1));
+                XmlDocument entry = parse2(Directory.GetFiles(own)[0]);
+                Assert.Equal("Assignment Num 1 In Calculus", entry.GetElementsByTagName("title")[0].InnerText);
+                XmlElement when = (XmlElement)entry.GetElementsByTagName("gd:when")[0];
+                Assert.Equal(due, XmlConvert.ToDateTime(when.GetAttribute("startTime"), XmlDateTimeSerializationMode.Local));
+
                 Ui.Get<CheckBox>(prefs, "changeAddress").Checked = true;
                 string calendar = "c" + Guid.NewGuid().ToString("N") + "%40group.calendar.google.com";
                 Ui.Get<TextBox>(prefs, "calendarAddress").Text = "http://www.google.com/calendar/feeds/" + calendar + "/public/basic";
                 Assert.Equal(calendar, Ui.Get<TextBox>(prefs, "calendarAddress").Text);
                 Ui.Click(prefs, "update_Click");
-                Ui.Ctrl(w).savePrefData();
-                string saved = File.ReadAllText(Path.Combine(box.Dir, "prefs.xml"));
-                Assert.Contains("<GoogleUserName>dana@gmail.com</GoogleUserName>", saved);
-                Assert.DoesNotContain("s3cret", saved);
-                Assert.Equal("s3cret", PrefData.fromXml(parse(saved)).GooglePass);
-
-                CourseTests.AddSemester(w, "Fall");
-                CourseTests.AddCourse(w, "Calculus");
-                DateTime due = DateTime.Today.AddDays(4).AddHours(23);
-                HomeworkTests.AddHw(w, due);
                 ExamTests.AddExam(w, "Final", DateTime.Today.AddDays(8).AddHours(9));
                 string dir = Path.Combine(WebSite.Calendar, Uri.UnescapeDataString(calendar));
-                Assert.True(WebTests.Until(() => Directory.Exists(dir) && Directory.GetFiles(dir).Length == 2));
-                XmlDocument[] entries = Directory.GetFiles(dir).OrderBy(f => f).Select(f => parse2(f)).ToArray();
-                Assert.Equal(new[] { "Assignment Num 1 In Calculus", "Final In Calculus" },
-                             entries.Select(e => e.GetElementsByTagName("title")[0].InnerText).OrderBy(t => t).ToArray());
-                XmlElement when = (XmlElement)entries.Single(e => e.InnerXml.Contains("Assignment")).GetElementsByTagName("gd:when")[0];
-                Assert.Equal(due, XmlConvert.ToDateTime(when.GetAttribute("startTime"), XmlDateTimeSerializationMode.Local));
+                Assert.True(WebTests.Until(() => Directory.Exists(dir) && Directory.GetFiles(dir).Length == 1));
+                Assert.Equal("Final In Calculus", parse2(Directory.GetFiles(dir)[0]).GetElementsByTagName("title")[0].InnerText);
                 Ui.Ctrl(w).close();
                 w.Dispose();
             }

@@ -86,14 +86,21 @@ namespace VelleRia.Tests
         {
             using (Sandbox box = new Sandbox("Dana", "<NotesColor>" + Color.LightGreen.ToArgb() + "</NotesColor>"))
             {
-                MainWindow w = box.Start();
+                MainWindow w = box.StartWithCourse();
                 Assert.Equal(Color.LightGreen.ToArgb(), w.getNotePad().BackColor.ToArgb());
                 w.getNotePad().Text = "exam room 3";
 
+                // A Browse (kept on the same folder) and Update in an earlier opening of the preferences.
                 PrefDlg prefs = Ui.Get<PrefDlg>(w, "prefDlg");
+                using (new Answer(DialogResult.OK))
+                    Ui.Click(prefs, "browse_Click");
+                Ui.Click(prefs, "update_Click");
+                HomeworkTests.AddHw(w, DateTime.Now.AddDays(3));
+                Ui.Click(w, "prefsMenuItem_Click");
                 Ui.Get<Panel>(prefs, "colorPanel").BackColor = Color.Pink;
                 Ui.Click(prefs, "update_Click");
                 Assert.Equal(Color.Pink.ToArgb(), w.getNotePad().BackColor.ToArgb());
+                Assert.Single(w.getSelectedSem().HwList);
                 Ui.Ctrl(w).close();
                 w.Dispose();
 
