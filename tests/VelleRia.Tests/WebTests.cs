@@ -23,9 +23,12 @@ namespace VelleRia.Tests
             return condition();
         }
 
+        /// <summary>Runs the call on the form's thread; fails when that thread does not answer in time.</summary>
         private static T onItsThread<T>(Form form, Func<T> what)
         {
-            return (T)form.Invoke(what);
+            IAsyncResult call = form.BeginInvoke(what);
+            Assert.True(Until(() => call.IsCompleted), "the form's thread did not answer");
+            return (T)form.EndInvoke(call);
         }
 
         private static Thread updateThread(MainWindow w)
