@@ -387,9 +387,14 @@ namespace VelleRia.Model
 
         internal void deleteExam(Exam exam)
         {
-            // The exam is found by its date key, so its Date must still equal the date it was
-            // added under.
-            examList.Remove(exam.Date);
+            foreach (KeyValuePair<DateTime, Exam> kp in examList)
+            {
+                if (kp.Value == exam)
+                {
+                    examList.Remove(kp.Key);
+                    break;
+                }
+            }
         }
 
         /// <summary>

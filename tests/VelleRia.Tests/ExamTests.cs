@@ -57,6 +57,9 @@ namespace VelleRia.Tests
                 filter.SelectedIndex = 2;
                 Assert.Equal(new[] { "Quiz" }, displays(w).Select(d => d.Exam.Name).ToArray());
 
+                DateTimePicker time = Ui.Get<DateTimePicker>(displays(w)[0], "examTime");
+                time.Value = time.Value.AddHours(2);
+                Assert.Equal(past.AddHours(2).ToString("g"), displays(w)[0].Exam.Date.ToString("g"));
                 Ui.RightClick(w, displays(w)[0], "examDsp_MouseDown", "examMenu");
                 using (new Answer(DialogResult.Yes))
                     Ui.Click(w, "deleteExamMenuItem_Click");
