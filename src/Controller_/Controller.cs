@@ -85,9 +85,9 @@ namespace VelleRia.Controller_ {
             if (prefData.AutoUpdateEvery != 0) {
                 // Counts down once per tick; with AutoUpdateEvery = 5 the save runs on the fifth
                 // tick and the counter resets to 5. A value of 0 in the prefs turns auto-save off
-                // entirely, which also keeps the decrement from passing zero and never matching
-                // again.
-                if ((--remainingMinutesToAutoSave) == 0) {
+                // entirely; a counter left at 0 by it passes zero when auto-save is turned on
+                // again, so it saves at once.
+                if ((--remainingMinutesToAutoSave) <= 0) {
                     remainingMinutesToAutoSave = prefData.AutoUpdateEvery;
                     saveSchoolData();
                     savePrefData();
@@ -122,6 +122,9 @@ namespace VelleRia.Controller_ {
                 resPrefData = PrefData.fromXml((XmlElement)doc.FirstChild);
                 stream.Close();
             } catch (Exception) {
+                if (stream != null) {
+                    stream.Close();
+                }
                 resPrefData = new PrefData();
             }//end try nested
             return resPrefData;
@@ -141,6 +144,14 @@ namespace VelleRia.Controller_ {
                 resSchoolData = SchoolData.fromXml((XmlElement)doc.FirstChild,getStudentBinding(),getOutlook());
                 stream.Close();
             } catch (Exception) {
+                if (stream != null) {
+                    stream.Close();
+                }
+                // A data file that is there but can't be read is kept as data.xml.bak, since the
+                // next save writes the empty data over it.
+                if (System.IO.File.Exists(prefData.UserHomeDir + @"\data.xml")) {
+                    System.IO.File.Copy(prefData.UserHomeDir + @"\data.xml", prefData.UserHomeDir + @"\data.xml.bak", true);
+                }
                 resSchoolData = new SchoolData();
             }//end try nested
 
@@ -269,9 +280,9 @@ namespace VelleRia.Controller_ {
             newSem = true;
             string name = dlg.SemesterName + "-" + dlg.SemesterYear;
             Semester sem = new Semester(name);
-            // Unlike renameSemester, no separator is inserted here, so UserHomeDir is expected to
-            // end with a backslash; the trailing backslash keeps later course paths concatenable.
-            sem.SemDir = prefData.UserHomeDir + name + @"\";
+            // One backslash separates the home folder, with or without its own, from the name; the
+            // trailing backslash keeps later course paths concatenable.
+            sem.SemDir = prefData.UserHomeDir.TrimEnd('\\') + @"\" + name + @"\";
             dlg.showDlg(sem, this);
         }
 
@@ -405,8 +416,9 @@ namespace VelleRia.Controller_ {
             openFileDlg.DefaultExt = "xml";
             openFileDlg.Filter = "XML Files (*.xml)|*.xml";
             if ((!openDialog) || openFileDlg.ShowDialog(mainWindow) == DialogResult.OK) {
+                Stream stream = null;
                 try {
-                    Stream stream = openDialog ?
+                    stream = openDialog ?
                         (Stream)openFileDlg.OpenFile() : (Stream)System.IO.File.Open(prefData.UserHomeDir + @"\FriendsList.xml", FileMode.Open);
                     XmlDocument doc = new XmlDocument();
                     doc.XmlResolver = null;
@@ -421,7 +433,17 @@ namespace VelleRia.Controller_ {
                         }
                     }
                     stream.Close();
-                } catch (Exception) {
+                } catch (Exception ex) {
+                    if (stream != null) {
+                        stream.Close();
+                    }
+                    // An import the user chose says why it failed. A list file that is there but can't
+                    // be read is kept as FriendsList.xml.bak, since the next save writes over it.
+                    if (openDialog) {
+                        MessageBox.Show(mainWindow, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    } else if (System.IO.File.Exists(prefData.UserHomeDir + @"\FriendsList.xml")) {
+                        System.IO.File.Copy(prefData.UserHomeDir + @"\FriendsList.xml", prefData.UserHomeDir + @"\FriendsList.xml.bak", true);
+                    }
                 }
             }
         }
@@ -621,10 +643,9 @@ namespace VelleRia.Controller_ {
         }
 
         public static string decodeUrl(string url) {
-            string res1 = Uri.UnescapeDataString(url);
-            // '+' becomes a space after unescaping, as in form-encoded URLs; an encoded %2B thus
-            // also ends up as a space.
-            res1 = res1.Replace('+',' ');
+            // '+' becomes a space before unescaping, as in form-encoded URLs, so an encoded %2B
+            // stays a plus.
+            string res1 = Uri.UnescapeDataString(url.Replace('+',' '));
             return res1;
         }
 

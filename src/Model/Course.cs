@@ -365,9 +365,15 @@ namespace VelleRia.Model
         /// </remarks>
         public void addExam(Exam ex)
         {
-            // Null is ignored.
+            // Null is ignored. An exam at a time another already has (one moved there) is kept
+            // too, keyed a tick later, so the course still loads.
             if (ex != null)
-                examList.Add(ex.Date, ex);
+            {
+                DateTime key = ex.Date;
+                while (examList.ContainsKey(key))
+                    key = key.AddTicks(1);
+                examList.Add(key, ex);
+            }
         }
 
         /// <summary>

@@ -46,14 +46,21 @@ namespace VelleRia.Model
                 // With no resolver, loading never fetches external DTDs or entities the file
                 // refers to.
                 doc.XmlResolver = null;
-                doc.Load(inputS);
-                // The root element must carry at least one attribute, or this indexer throws. Only
-                // the first attribute is used as the name, whatever it is called.
-                this.LangName = doc.DocumentElement.Attributes[0].Value;
+                try
+                {
+                    doc.Load(inputS);
+                    // The root element must carry at least one attribute, or this indexer throws.
+                    // Only the first attribute is used as the name, whatever it is called.
+                    this.LangName = doc.DocumentElement.Attributes[0].Value;
+                }
+                finally
+                {
+                    // Closed also when the file can't be read.
+                    inputS.Close();
+                }
                 // Left null when no stream is given. Each setValue call below then returns its
                 // default.
                 rootEle = doc.DocumentElement;
-                inputS.Close();
             }
 
             #region Set Data from file

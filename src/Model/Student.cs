@@ -42,7 +42,8 @@ namespace VelleRia.Model
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // Equal students share their ID, so the hash comes from it too.
+            return velleRiaID.GetHashCode();
         }
         #region save to XML
         public XmlElement toXml(XmlDocument doc, bool justID)
@@ -247,27 +248,27 @@ namespace VelleRia.Model
         public TreeNode makeTreeNode(Language lang)
         {
             TreeNode node = new TreeNode(name);
-            if (this.email != null)
+            if (!string.IsNullOrEmpty(this.email))
             {
                 node.Nodes.Add(lang.EMail + ": " + this.email);
             }
-            if (this.cellPhone != null)
+            if (!string.IsNullOrEmpty(this.cellPhone))
             {
                 node.Nodes.Add(lang.Cell_Phone + ": " + this.cellPhone);
             }
-            if (this.phone != null)
+            if (!string.IsNullOrEmpty(this.phone))
             {
                 node.Nodes.Add(lang.Phone + ": " + phone);
             }
-            if (this.msnMail != null)
+            if (!string.IsNullOrEmpty(this.msnMail))
             {
                 node.Nodes.Add(lang.MSN_Mail + ": " + this.msnMail);
             }
-            if (icqNum != null)
+            if (!string.IsNullOrEmpty(icqNum))
             {
                 node.Nodes.Add(lang.ICQ + ": " + this.icqNum);
             }
-            if (this.skypeAlias != null)
+            if (!string.IsNullOrEmpty(this.skypeAlias))
             {
                 node.Nodes.Add(lang.Skype + ": " + this.skypeAlias);
             }

@@ -45,7 +45,14 @@ namespace VelleRia.View
                 
                 foreach (string dir in dirs)
                 {
-                    langCBox.Items.Add(new Language(File.Open(dir, FileMode.Open, FileAccess.Read)));
+                    // A language file that can't be read is left out of the list.
+                    try
+                    {
+                        langCBox.Items.Add(new Language(File.Open(dir, FileMode.Open, FileAccess.Read)));
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
             }
 
@@ -323,14 +330,14 @@ namespace VelleRia.View
             {
                 // The Run entry points to VelleRia.exe in the current working directory, so the
                 // stored path depends on where the program was started from.
-                Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run")
-                                        .SetValue("VelleRia.exe", Directory.GetCurrentDirectory()+"\\VelleRia.exe");
+                using (RegistryKey run = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run"))
+                    run.SetValue("VelleRia.exe", Directory.GetCurrentDirectory()+"\\VelleRia.exe");
             }
             else
             {
                 // Passing false means no exception is thrown when the entry is absent.
-                Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run")
-                                        .DeleteValue("VelleRia.exe", false);
+                using (RegistryKey run = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run"))
+                    run.DeleteValue("VelleRia.exe", false);
             }
         }
 

@@ -168,9 +168,10 @@ namespace VelleRia.View
             string text = this.ctrl.getHomeDir();
             string local2 = this.semName.Text;
             decimal local3 = this.yearUpDown.Value;
-            // For example, home "C:\TT\", name "Spring" and year 2025 give "C:\TT\Spring-2025\".
-            // The trailing backslash matters because course names are appended directly to it.
-            string str = text + local2 + "-" + local3 + "\\";
+            // For example, home "C:\TT\" or "C:\TT", name "Spring" and year 2025 give
+            // "C:\TT\Spring-2025\". The trailing backslash matters because course names are
+            // appended directly to it.
+            string str = text.TrimEnd('\\') + "\\" + local2 + "-" + local3 + "\\";
             label.Text = str;
         }
 
@@ -186,11 +187,11 @@ namespace VelleRia.View
 
         private void SemesterDlg_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Only a close by the user notifies the controller. Closes from code skip the cancel
-            // call.
+            // Only a close by the user notifies the controller, as Cancel does. Closes from code
+            // skip it.
             if (!e.CloseReason.Equals((object)CloseReason.UserClosing))
                 return;
-            ctrl.addCourseCancel();
+            ctrl.semDlgExit(null, this);
         }
 
         #endregion Event Handlers

@@ -54,6 +54,9 @@ namespace VelleRia.Tests
         {
             using (Sandbox box = new Sandbox())
             {
+                // A school folder given without its closing backslash.
+                string prefs = Path.Combine(box.Dir, "prefs.xml");
+                File.WriteAllText(prefs, File.ReadAllText(prefs).Replace("school\\<", "school<"));
                 MainWindow w = box.Start();
                 AddSemester(w, "Fall");
                 Assert.True(Directory.Exists(box.Dir + "/school/Fall-" + Year));
@@ -68,6 +71,7 @@ namespace VelleRia.Tests
                 {
                     Ui.Click(w, "newSem_Click");
                     SemesterDlg dlg = Ui.Open<SemesterDlg>();
+                    Assert.Equal(box.School + "Semester-" + Year + "\\", dlg.SemesterDir);
                     dlg.SemesterName = "Spring";
                     Ui.Click(dlg, "okButton_Click");
                     Assert.Contains("already a semester", answer.Seen.Single());

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -55,6 +56,8 @@ namespace VelleRia.Tests
                                   + "</StudentUniqueID></Student><Student><Name>Gal</Name></Student></StudentList>");
                 Ui.Ctrl(w).readStudentList(false);
                 Assert.Equal(new[] { "Avi", "Noa", "Tal", "Gal" }, w.getStudentBinding().Cast<Student>().Select(s => s.Name).ToArray());
+                // A copy read back is the same student in a hashed set too.
+                Assert.Single(new HashSet<Student> { known, Student.fromXml(known.toXml(new XmlDocument(), true)) });
 
                 Ui.Ctrl(w).close();
                 w.Dispose();

@@ -31,6 +31,8 @@ namespace VelleRia.Tests
                 string languages = Path.Combine(Path.GetDirectoryName(typeof(MainWindow).Assembly.Location), "Languages");
                 Directory.CreateDirectory(Path.Combine(box.Dir, "Languages"));
                 File.Copy(Path.Combine(languages, "Hebrew.xml"), Path.Combine(box.Dir, "Languages", "Hebrew.xml"));
+                // A language file that can't be read is left out.
+                File.WriteAllText(Path.Combine(box.Dir, "Languages", "Broken.xml"), "<Language");
                 MainWindow w = box.StartWithCourse();
                 Ui.Get<TabControl>(w, "mainTabControl").SelectedIndex = 3;
                 HomeworkTests.AddHw(w, DateTime.Now.AddDays(2));

@@ -27,6 +27,16 @@ namespace VelleRia.Tests
                 Assert.Equal("buy paper", w.getNotePad().Text.Trim());
                 Assert.True(w.Enabled);
                 w.Dispose();
+
+                // Files that can't be read are kept aside before the next save writes over them.
+                File.WriteAllText(Path.Combine(box.Dir, "school", "data.xml"), "<SchoolData><Semester>");
+                File.WriteAllText(Path.Combine(box.Dir, "school", "FriendsList.xml"), "<StudentList>");
+                w = box.Start();
+                Assert.Null(w.getSelectedSem());
+                Ui.Ctrl(w).close();
+                w.Dispose();
+                Assert.Equal("<SchoolData><Semester>", File.ReadAllText(Path.Combine(box.Dir, "school", "data.xml.bak")));
+                Assert.Equal("<StudentList>", File.ReadAllText(Path.Combine(box.Dir, "school", "FriendsList.xml.bak")));
             }
         }
 
