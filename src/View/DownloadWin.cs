@@ -63,6 +63,14 @@ namespace VelleRia.View
                                         AsyncCompletedEventArgs e)
         {
             cancel.Text = lang.Close;
+            // A failed download leaves nothing to open: what it wrote is deleted and the window
+            // says why.
+            if (e.Error != null && !e.Cancelled)
+            {
+                File.Delete(filepath);
+                MessageBox.Show(this, e.Error.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             openDir.Enabled = true;
         }
 
@@ -119,6 +127,12 @@ namespace VelleRia.View
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            // A window closed while it downloads stops the download.
+            if (disposing)
+            {
+                client.CancelAsync();
+                client.Dispose();
             }
             base.Dispose(disposing);
         }

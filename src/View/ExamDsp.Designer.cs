@@ -106,7 +106,7 @@ namespace VelleRia.View
             // 
             // durationTimePicker
             // 
-            this.durationTimePicker.CustomFormat = "hh:mm";
+            this.durationTimePicker.CustomFormat = "HH:mm";
             this.durationTimePicker.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.ExamBindingSource, "Duration", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.durationTimePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.durationTimePicker.Location = new System.Drawing.Point(73, 55);

@@ -90,10 +90,18 @@ namespace VelleRia.View
             LanguageBindingSource.Clear();
             LanguageBindingSource.Add(lang);
 
+            // The icon goes to the left edge for right-to-left, and back inside the name box's
+            // right edge, where label2_SizeChanged keeps it, for left-to-right.
             if (lang.RightToLeft == RightToLeft.Yes)
+            {
                 panel1.Mirrored = true;
+                reminder.Left = 0;
+            }
             else
+            {
                 panel1.Mirrored = false;
+                reminder.Left = examName.Right - 16;
+            }
         }
 
         private void examDsp_MouseDown(object sender, MouseEventArgs e)
@@ -130,13 +138,14 @@ namespace VelleRia.View
                 if (!value)
                 {
                     remOn = false;
-                    // The handler is added on true and removed on false. Setting true twice adds
-                    // it twice, so the exam's handler then runs twice on each tick.
+                    // The handler is added on true and removed on false. A true set again first
+                    // removes the one added before, so the handler is attached once at most.
                     timer.Tick -= new EventHandler(exam.reminder_Tick);
                 }
                 else
                 {
                     remOn = true;
+                    timer.Tick -= new EventHandler(exam.reminder_Tick);
                     timer.Tick += new EventHandler(exam.reminder_Tick);
                 }
 

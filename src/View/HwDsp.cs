@@ -358,9 +358,8 @@ namespace VelleRia.View
             get { return remOn; }
             set
             {
-                // Each true assignment adds hw.reminder_Tick to the timer again. The handler would
-                // then fire once for each time RemOn was set true, until it is removed just as
-                // many times.
+                // A true assignment first removes hw.reminder_Tick added by an earlier one, so the
+                // handler is attached to the timer once at most.
                 if (!value)
                 {
                     remOn = false;
@@ -369,6 +368,7 @@ namespace VelleRia.View
                 else
                 {
                     remOn = true;
+                    timer.Tick -= hw.reminder_Tick;
                     timer.Tick += hw.reminder_Tick;
                 }
                 reminder.Image = remOn ? Resources.reminder_on : Resources.reminder_off;

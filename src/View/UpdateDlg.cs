@@ -8,6 +8,7 @@ using VelleRia.Model;
 using VelleRia.Properties;
 using System.Xml;
 using System.Diagnostics;
+using System.Text.RegularExpressions;
 
 namespace VelleRia.View
 {
@@ -57,6 +58,16 @@ namespace VelleRia.View
         private void client_OpenReadCompleted(object sender,
                                     OpenReadCompletedEventArgs e)
         {
+            // A check that failed (offline, no answer) has no Result: the dialog says why, and
+            // the start-up check ends silently.
+            if (e.Error != null)
+            {
+                globePic.Image = Resources.globe;
+                newVerLabel.Text = e.Error.Message;
+                if (!showMsg)
+                    BeginInvoke(new MethodInvoker(Dispose));
+                return;
+            }
             Stream stream = e.Result;
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
@@ -75,7 +86,7 @@ namespace VelleRia.View
             {
                 string ver;
                 ver = root.FirstChild.InnerText;
-                if (ver.CompareTo(Settings.Default.Version) > 0)
+                if (compareVersions(ver, Settings.Default.Version) > 0)
                 {
                     if (root.FirstChild.NextSibling != null &&
                         root.FirstChild.NextSibling.
@@ -98,6 +109,22 @@ namespace VelleRia.View
             }
         }
 
+        /// <summary>
+        /// Compares two versions such as "1.10 build 3" part by part as numbers, so 1.10 comes
+        /// after 1.9.
+        /// </summary>
+        private static int compareVersions(string a, string b)
+        {
+            MatchCollection x = Regex.Matches(a, "\\d+"), y = Regex.Matches(b, "\\d+");
+            for (int i = 0; i < x.Count && i < y.Count; i++)
+            {
+                int c = decimal.Parse(x[i].Value).CompareTo(decimal.Parse(y[i].Value));
+                if (c != 0)
+                    return c;
+            }
+            return x.Count.CompareTo(y.Count);
+        }
+
         private void Close_Click(object sender, EventArgs e)
         {
             Dispose();
@@ -106,7 +133,8 @@ namespace VelleRia.View
         private void download_Click(object sender, EventArgs e)
         {
             globePic.Image = Resources.animglobe;
-            
+            // One download at a time: the client can't start a second while busy.
+            downloadButton.Enabled = false;
             downloadProgress.Visible = true;
 
             downloadLabel.Font = (System.Drawing.Font)newVerLabel.Font.Clone();
@@ -135,7 +163,11 @@ namespace VelleRia.View
         {
             client.Dispose();
 
-            openUpdateLink.Enabled = true;
+            // A failed download leaves no installer to open: the dialog says why instead.
+            if (e.Error != null)
+                downloadLabel.Text = e.Error.Message;
+            else
+                openUpdateLink.Enabled = true;
             downloadLabel.Font = (System.Drawing.Font)newVerLabel.Font.Clone();
 
             globePic.Image = Resources.globe; 
@@ -151,7 +183,10 @@ namespace VelleRia.View
                     Dispose();
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
         }
 
         /// <summary>
@@ -172,6 +207,9 @@ namespace VelleRia.View
             {
                 components.Dispose();
             }
+            // Also when the dialog closes without a download.
+            if (disposing)
+                client.Dispose();
             base.Dispose(disposing);
         }
 

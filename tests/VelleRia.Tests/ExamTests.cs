@@ -45,11 +45,28 @@ namespace VelleRia.Tests
                 Exam final = calc.ExamList.Values.Last();
                 Assert.Equal(180, final.Duration.Hour * 60 + final.Duration.Minute);
 
+                // The Quiz's reminder (at its past date) confirmed twice, then its dialog closed
+                // by the close box: it is off and stays silent.
+                using (new Answer(DialogResult.OK))
+                {
+                    Ui.Click(displays(w)[0], "reminder_DoubleClick");
+                    Ui.Click(displays(w)[0], "reminder_DoubleClick");
+                }
+                using (new Answer(DialogResult.Abort))
+                    Ui.Click(displays(w)[0], "reminder_DoubleClick");
+                Assert.False(displays(w)[0].RemOn);
+                using (Answer none = new Answer(DialogResult.OK))
+                {
+                    Ui.Tick(Ui.Get<Timer>(w, "reminderTimer"));
+                    Assert.Empty(none.Seen);
+                }
+
                 ExamDsp dsp = displays(w)[1];
                 Ui.Get<NumericUpDown>(dsp, "examGrade").Value = 95;
-                Ui.Get<DateTimePicker>(dsp, "durationTimePicker").Value = new DateTime(2000, 1, 1, 2, 30, 0);
+                Ui.Get<DateTimePicker>(dsp, "durationTimePicker").Value = new DateTime(2000, 1, 1, 0, 45, 0);
                 Assert.Equal(95, final.Grade);
-                Assert.Equal(150, final.Duration.Hour * 60 + final.Duration.Minute);
+                Assert.Equal(45, final.Duration.Hour * 60 + final.Duration.Minute);
+                Assert.Equal("00:45", Ui.Get<DateTimePicker>(dsp, "durationTimePicker").Text);
 
                 ComboBox filter = Ui.Get<ComboBox>(w, "examFilterCBox");
                 filter.SelectedIndex = 1;
@@ -72,7 +89,7 @@ namespace VelleRia.Tests
                 Ui.Get<ComboBox>(w, "examFilterCBox").SelectedIndex = 0;
                 Exam kept = displays(w).Single().Exam;
                 Assert.Equal(95, kept.Grade);
-                Assert.Equal(new DateTime(2000, 1, 1, 2, 30, 0), kept.Duration);
+                Assert.Equal(new DateTime(2000, 1, 1, 0, 45, 0), kept.Duration);
                 Assert.Equal(next.ToString("g"), kept.Date.ToString("g"));
                 w.Dispose();
             }

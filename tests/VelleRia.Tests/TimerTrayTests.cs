@@ -20,17 +20,33 @@ namespace VelleRia.Tests
                 MainWindow w = box.StartWithCourse();
                 HomeworkTests.AddHw(w, DateTime.Now.AddDays(3));
                 HwDsp dsp = HomeworkTests.Displays(w)[0];
-                using (new Answer(DialogResult.OK, f =>
+                Action<Form> fill = f =>
                 {
                     foreach (DateTimePicker p in f.Controls[0].Controls.OfType<DateTimePicker>())
                         p.Value = DateTime.Now.AddMinutes(-1);
                     f.Controls[0].Controls.OfType<TextBox>().Single().Text = "print it";
-                }))
-                    Ui.Click(dsp, "reminder_DoubleClick");
-                Assert.True(dsp.RemOn);
-
+                };
                 Timer timer = Ui.Get<Timer>(w, "reminderTimer");
                 Assert.Equal(60000, timer.Interval);
+
+                // Confirmed twice, then its dialog closed by the close box: off, and silent.
+                using (new Answer(DialogResult.OK, fill))
+                {
+                    Ui.Click(dsp, "reminder_DoubleClick");
+                    Ui.Click(dsp, "reminder_DoubleClick");
+                }
+                using (new Answer(DialogResult.Abort))
+                    Ui.Click(dsp, "reminder_DoubleClick");
+                Assert.False(dsp.RemOn);
+                using (Answer none = new Answer(DialogResult.OK))
+                {
+                    Ui.Tick(timer);
+                    Assert.Empty(none.Seen);
+                }
+
+                using (new Answer(DialogResult.OK, fill))
+                    Ui.Click(dsp, "reminder_DoubleClick");
+                Assert.True(dsp.RemOn);
                 using (Answer answer = new Answer(DialogResult.OK))
                 {
                     Ui.Tick(timer);
@@ -132,11 +148,12 @@ namespace VelleRia.Tests
             {
                 MainWindow w = box.Start();
                 PrefDlg prefs = Ui.Get<PrefDlg>(w, "prefDlg");
-                RegistryKey run = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Run");
+                // Each look is through a key of its own, as the program closes the ones it opens.
+                string run = "Software\\Microsoft\\Windows\\CurrentVersion\\Run";
                 Ui.Get<CheckBox>(prefs, "loadOnStartUp").Checked = true;
-                Assert.Equal(box.Dir + "\\VelleRia.exe", run.GetValue("VelleRia.exe"));
+                Assert.Equal(box.Dir + "\\VelleRia.exe", Registry.CurrentUser.OpenSubKey(run).GetValue("VelleRia.exe"));
                 Ui.Get<CheckBox>(prefs, "loadOnStartUp").Checked = false;
-                Assert.Null(run.GetValue("VelleRia.exe"));
+                Assert.Null(Registry.CurrentUser.OpenSubKey(run).GetValue("VelleRia.exe"));
                 w.Dispose();
             }
         }

@@ -45,10 +45,10 @@ namespace VelleRia.Tests
         }
 
         /// <summary>Writes the update site's version.xml.</summary>
-        public static void Version(string version)
+        public static void Version(string version, string file = "VelleRia-1.4.msi")
         {
             File.WriteAllText(Path.Combine(UpdateSite, "version.xml"),
-                              "<VelleRia><Version>" + version + "</Version><FileName>VelleRia-1.4.msi</FileName></VelleRia>");
+                              "<VelleRia><Version>" + version + "</Version><FileName>" + file + "</FileName></VelleRia>");
         }
     }
 }

@@ -41,15 +41,17 @@ namespace VelleRia.Tests
         {
             using (Sandbox box = new Sandbox())
             {
-                WebSite.Version("1.4 build 230");
+                // 1.10 comes after the program's 1.3.
+                WebSite.Version("1.10 build 230");
                 MainWindow w = box.Start();
                 Ui.Click(w, "checkUpdatesMenuItem_Click");
                 UpdateDlg dlg = null;
                 Assert.True(Until(() => (dlg = Application.OpenForms.OfType<UpdateDlg>().FirstOrDefault()) != null
-                                        && onItsThread(dlg, () => Ui.Get<Label>(dlg, "versionLabel").Text) == "1.4 build 230"));
+                                        && onItsThread(dlg, () => Ui.Get<Label>(dlg, "versionLabel").Text) == "1.10 build 230"));
                 Assert.True(onItsThread(dlg, () => dlg.Visible && Ui.Get<Button>(dlg, "downloadButton").Enabled));
 
                 onItsThread(dlg, () => { Ui.Click(dlg, "download_Click"); return 0; });
+                Assert.False(onItsThread(dlg, () => Ui.Get<Button>(dlg, "downloadButton").Enabled));
                 Assert.True(Until(() => onItsThread(dlg, () => Ui.Get<LinkLabel>(dlg, "openUpdateLink").Enabled)));
                 Assert.Equal(File.ReadAllText(Path.Combine(WebSite.UpdateSite, "VelleRia-1.4.msi")),
                              File.ReadAllText(Path.Combine(box.Dir, "VelleRia-1.4.msi")));
@@ -57,9 +59,22 @@ namespace VelleRia.Tests
                 Assert.True(Until(() => !updateThread(w).IsAlive));
                 Assert.Contains("xdg-open VelleRia-1.4.msi", box.Opened());
 
+                // An installer the site doesn't have: nothing to open, and the dialog says why.
+                WebSite.Version("1.10 build 230", "VelleRia-1.10.msi");
                 Ui.Click(w, "checkUpdatesMenuItem_Click");
                 Assert.True(Until(() => (dlg = Application.OpenForms.OfType<UpdateDlg>().FirstOrDefault()) != null
                                         && onItsThread(dlg, () => Ui.Get<Button>(dlg, "downloadButton").Enabled)));
+                onItsThread(dlg, () => { Ui.Click(dlg, "download_Click"); return 0; });
+                Assert.True(Until(() => onItsThread(dlg, () => Ui.Get<Label>(dlg, "downloadLabel").Text).Contains("404")));
+                Assert.False(onItsThread(dlg, () => Ui.Get<LinkLabel>(dlg, "openUpdateLink").Enabled));
+                onItsThread(dlg, () => { Ui.Click(dlg, "Close_Click"); return 0; });
+                Assert.True(Until(() => !updateThread(w).IsAlive));
+
+                // A site that doesn't answer the check: the dialog says so.
+                File.Delete(Path.Combine(WebSite.UpdateSite, "version.xml"));
+                Ui.Click(w, "checkUpdatesMenuItem_Click");
+                Assert.True(Until(() => (dlg = Application.OpenForms.OfType<UpdateDlg>().FirstOrDefault()) != null
+                                        && onItsThread(dlg, () => Ui.Get<Label>(dlg, "newVerLabel").Text).Contains("404")));
                 onItsThread(dlg, () => { Ui.Click(dlg, "Close_Click"); return 0; });
                 Assert.True(Until(() => !updateThread(w).IsAlive));
                 Assert.False(w.IsDisposed);
@@ -111,6 +126,21 @@ namespace VelleRia.Tests
                 onItsThread(win, () => { Ui.Click(win, "openDir_Click"); Ui.Click(win, "cancel_Click"); return 0; });
                 Assert.True(Until(() => Application.OpenForms.OfType<DownloadWin>().Count() == 0));
                 Assert.Contains("explorer " + dsp.HomeWork.Directory.TrimEnd('\\'), box.Opened());
+
+                // A link whose file the site doesn't have: no file is left, nothing to open, and
+                // the window says why.
+                using (Answer answer = new Answer(DialogResult.OK))
+                {
+                    link = new DataObject(DataFormats.UnicodeText, "http://files.velleria.example/lectures/lecture9.txt");
+                    Ui.Click(dsp, "HwDsp_DragDrop", new DragEventArgs(link, 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link));
+                    Assert.True(Until(() => answer.Seen.Count > 0));
+                    Assert.Contains("404", answer.Seen.Single());
+                }
+                win = Application.OpenForms.OfType<DownloadWin>().Single();
+                Assert.False(onItsThread(win, () => Ui.Get<Button>(win, "openDir").Enabled));
+                Assert.False(File.Exists(dsp.HomeWork.Directory.Replace('\\', '/') + "/lecture9.txt"));
+                onItsThread(win, () => { Ui.Click(win, "cancel_Click"); return 0; });
+                Assert.True(Until(() => Application.OpenForms.OfType<DownloadWin>().Count() == 0));
                 Ui.Ctrl(w).close();
                 w.Dispose();
             }
@@ -133,7 +163,7 @@ namespace VelleRia.Tests
             Assert.Equal(DragDropEffects.None, drag(new DataObject(DataFormats.Text, "http://www.uni.example/course/")));
             Assert.Equal(DragDropEffects.None, drag(new DataObject(DataFormats.Text, "just text")));
             Assert.Equal("ex 1 a.pdf", Controller.decodeUrl("ex%201+a.pdf"));
-            Assert.Equal("a b", Controller.decodeUrl("a%2Bb"));
+            Assert.Equal("a+b", Controller.decodeUrl("a%2Bb"));
         }
     }
 }
