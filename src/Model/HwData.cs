@@ -27,7 +27,7 @@ namespace VelleRia.Model
             this.remTime = DateTime.MaxValue;
             this.remDesc = string.Empty;
             this.outlookItemID = string.Empty;
-            this.outlookItem = (object)null;
+            this.outlookItem = null;
             this.dir = string.Empty;
             this.velleRiaID = Guid.NewGuid().ToString();
             this.hwNote = string.Empty;
@@ -44,7 +44,7 @@ namespace VelleRia.Model
             this.remTime = DateTime.MaxValue;
             this.remDesc = string.Empty;
             this.outlookItemID = string.Empty;
-            this.outlookItem = (object)null;
+            this.outlookItem = null;
             this.dir = string.Empty;
             this.velleRiaID = Guid.NewGuid().ToString();
             this.hwNote = string.Empty;
@@ -61,39 +61,39 @@ namespace VelleRia.Model
             // Written in the current culture. fromXml parses with the culture it is given, so the
             // two must agree.
             element.InnerText = this.submissionDate.ToString();
-            xmlElement.AppendChild((XmlNode)element);
+            xmlElement.AppendChild(element);
             element = doc.CreateElement("TaInCharge");
             element.InnerText = (string)this.TaInCharge.Clone();
-            xmlElement.AppendChild((XmlNode)element);
+            xmlElement.AppendChild(element);
             element = doc.CreateElement("TaEmail");
             element.InnerText = (string)this.taEmail.Clone();
-            xmlElement.AppendChild((XmlNode)element);
+            xmlElement.AppendChild(element);
             element = doc.CreateElement("AssignmentNum");
             element.InnerText = this.assignmentNum.ToString();
-            xmlElement.AppendChild((XmlNode)element);
+            xmlElement.AppendChild(element);
             element = doc.CreateElement("QuestionNum");
             element.InnerText = this.questionNum.ToString();
-            xmlElement.AppendChild((XmlNode)element);
+            xmlElement.AppendChild(element);
             element = doc.CreateElement("SolvedQuestions");
             element.InnerText = this.solvedQuestionNum.ToString();
-            xmlElement.AppendChild((XmlNode)element);
+            xmlElement.AppendChild(element);
             element = doc.CreateElement("Submitted");
             element.InnerText = this.submitted.ToString();
-            xmlElement.AppendChild((XmlNode)element);
+            xmlElement.AppendChild(element);
             element = doc.CreateElement("HwDir");
             element.InnerText = (string)this.dir.Clone();
-            xmlElement.AppendChild((XmlNode)element);
+            xmlElement.AppendChild(element);
             if (this.velleRiaID.Length > 0)
             {
                 element = doc.CreateElement("HwUniqueID");
                 element.InnerText = this.velleRiaID;
-                xmlElement.AppendChild((XmlNode)element);
+                xmlElement.AppendChild(element);
             }
             if (this.hwNote != string.Empty)
             {
                 element = doc.CreateElement("HwNote");
                 element.InnerText = this.hwNote;
-                xmlElement.AppendChild((XmlNode)element);
+                xmlElement.AppendChild(element);
             }
             // The base class appends the Reminder, Description and OutlookItemID elements into
             // this same element.
@@ -111,7 +111,7 @@ namespace VelleRia.Model
             hwData.Course = c;
             // Each failed TryParse writes its default into the field: MinValue, 0 or false.
             if (Elm.GetElementsByTagName("DueDate").Item(0) is XmlElement)
-                DateTime.TryParse(((XmlElement)Elm.GetElementsByTagName("DueDate").Item(0)).InnerText, (IFormatProvider)culture, DateTimeStyles.None, out hwData.submissionDate);
+                DateTime.TryParse(((XmlElement)Elm.GetElementsByTagName("DueDate").Item(0)).InnerText, culture, DateTimeStyles.None, out hwData.submissionDate);
             if (Elm.GetElementsByTagName("TaInCharge").Item(0) is XmlElement)
                 hwData.taInCharge = ((XmlElement)Elm.GetElementsByTagName("TaInCharge").Item(0)).InnerText;
             if (Elm.GetElementsByTagName("TaEmail").Item(0) is XmlElement)
@@ -127,13 +127,13 @@ namespace VelleRia.Model
             if (Elm.GetElementsByTagName("HwDir").Item(0) is XmlElement)
                 hwData.dir = ((XmlElement)Elm.GetElementsByTagName("HwDir").Item(0)).InnerText;
             else
-                hwData.dir = c.CourseDir + "Hw" + (object)hwData.assignmentNum;
+                hwData.dir = c.CourseDir + "Hw" + hwData.assignmentNum;
             if (Elm.GetElementsByTagName("HwUniqueID").Item(0) is XmlElement)
                 hwData.velleRiaID = ((XmlElement)Elm.GetElementsByTagName("HwUniqueID").Item(0)).InnerText;
             if (Elm.GetElementsByTagName("HwNote").Item(0) is XmlElement)
                 hwData.hwNote = ((XmlElement)Elm.GetElementsByTagName("HwNote").Item(0)).InnerText;
             // Must come before connectToOutlookItem, which needs the loaded OutlookItemID.
-            Remindable.fromXml(Elm, (Remindable)hwData, culture);
+            Remindable.fromXml(Elm, hwData, culture);
             hwData.connectToOutlookItem(outlook);
             return hwData;
         }

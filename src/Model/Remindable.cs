@@ -134,13 +134,11 @@ namespace VelleRia.Model
             if (Elm.GetElementsByTagName("Reminder").Item(0) is XmlElement && DateTime.TryParse(((XmlElement)Elm.GetElementsByTagName("Reminder").Item(0)).InnerText,
                 culture, DateTimeStyles.None, out rm.remTime) && Elm.GetElementsByTagName("Description").Item(0) is XmlElement)
             {
-                string local1 = ((XmlElement)Elm.GetElementsByTagName("Description").Item(0)).InnerText;
-                rm.remDesc = local1;
+                rm.remDesc = ((XmlElement)Elm.GetElementsByTagName("Description").Item(0)).InnerText;
             }
             if (!(Elm.GetElementsByTagName("OutlookItemID").Item(0) is XmlElement))
                 return;
-            string local2 = ((XmlElement)Elm.GetElementsByTagName("OutlookItemID").Item(0)).InnerText;
-            rm.outlookItemID = local2;
+            rm.outlookItemID = ((XmlElement)Elm.GetElementsByTagName("OutlookItemID").Item(0)).InnerText;
         }
 
         #endregion Public Static Methods

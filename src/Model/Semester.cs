@@ -39,29 +39,29 @@ namespace VelleRia.Model
 
         public XmlElement toXml(XmlDocument doc)
         {
-            XmlElement element1 = doc.CreateElement("Semester");
-            XmlElement element2 = doc.CreateElement("Name");
-            element2.InnerText = (string)this.name.Clone();
-            element1.AppendChild((XmlNode)element2);
-            element2 = doc.CreateElement("SemesterDirectory");
-            element2.InnerText = (string)this.directory.Clone();
-            element1.AppendChild((XmlNode)element2);
+            XmlElement root = doc.CreateElement("Semester");
+            XmlElement element = doc.CreateElement("Name");
+            element.InnerText = (string)this.name.Clone();
+            root.AppendChild(element);
+            element = doc.CreateElement("SemesterDirectory");
+            element.InnerText = (string)this.directory.Clone();
+            root.AppendChild(element);
             // CoursesList is written only when there are courses. fromXml treats a missing list as
             // no courses.
             if (this.courseList.Count > 0)
             {
-                element2 = doc.CreateElement("CoursesList");
+                element = doc.CreateElement("CoursesList");
                 foreach (Course course in this.courseList.Values)
-                    element2.AppendChild((XmlNode)course.toXml(doc));
-                element1.AppendChild((XmlNode)element2);
+                    element.AppendChild(course.toXml(doc));
+                root.AppendChild(element);
             }
             if (this.velleRiaID.Length > 0)
             {
-                element2 = doc.CreateElement("SemesterUniqueID");
-                element2.InnerText = this.velleRiaID;
-                element1.AppendChild((XmlNode)element2);
+                element = doc.CreateElement("SemesterUniqueID");
+                element.InnerText = this.velleRiaID;
+                root.AppendChild(element);
             }
-            return element1;
+            return root;
         }
 
         #endregion Public Methods
@@ -147,7 +147,7 @@ namespace VelleRia.Model
             {
                 List<HwData> list = new List<HwData>();
                 foreach (Course course in this.courseList.Values)
-                    list.AddRange((IEnumerable<HwData>)course.HwList);
+                    list.AddRange(course.HwList);
                 return list;
             }
         }
@@ -158,7 +158,7 @@ namespace VelleRia.Model
             {
                 List<Exam> list = new List<Exam>();
                 foreach (Course course in this.courseList.Values)
-                    list.AddRange((IEnumerable<Exam>)course.ExamList.Values);
+                    list.AddRange(course.ExamList.Values);
                 return list;
             }
         }
