@@ -35,7 +35,6 @@ namespace VelleRia.View
         /// serves repeated showDlg calls.
         /// </summary>
         public SemesterDlg(Language lang)
-            : base()
         {
             this.InitializeComponent();
             this.LanguageBindingSource.Add(lang);
@@ -44,7 +43,7 @@ namespace VelleRia.View
             this.RightToLeft = lang.RightToLeft;
             // Overrides the designer minimum of 2000 so that no year before the current one can be
             // chosen.
-            this.yearUpDown.Minimum = (decimal)(DateTime.Today).Year;
+            this.yearUpDown.Minimum = DateTime.Today.Year;
             this.semName.Text = lang.Semester;
             this.Visible = false;
         }
@@ -79,8 +78,7 @@ namespace VelleRia.View
             }
             set
             {
-                decimal local1 = (decimal)value;
-                this.yearUpDown.Value = local1;
+                this.yearUpDown.Value = value;
             }
         }
 
@@ -131,7 +129,7 @@ namespace VelleRia.View
                 // The old folder is moved only when it exists and the target does not. If both
                 // exist, nothing is moved and the target is used as it is.
                 if (Directory.Exists(this.oldSemDir) && !Directory.Exists(path))
-                    VelleRia.Controller_.Controller.renameDirectory(this.oldSemDir, path, this);
+                    Controller.renameDirectory(this.oldSemDir, path, this);
                 else if (!Directory.Exists(path))
                     Directory.CreateDirectory(path);
                 // The SemDir setter also rewrites every course folder, so it must get the cleaned
@@ -164,15 +162,10 @@ namespace VelleRia.View
         {
             if (this.semName.Text == null || this.ctrl == null)
                 return;
-            Label label = this.semDir;
-            string text = this.ctrl.getHomeDir();
-            string local2 = this.semName.Text;
-            decimal local3 = this.yearUpDown.Value;
             // For example, home "C:\TT\" or "C:\TT", name "Spring" and year 2025 give
             // "C:\TT\Spring-2025\". The trailing backslash matters because course names are
             // appended directly to it.
-            string str = text.TrimEnd('\\') + "\\" + local2 + "-" + local3 + "\\";
-            label.Text = str;
+            this.semDir.Text = this.ctrl.getHomeDir().TrimEnd('\\') + "\\" + this.semName.Text + "-" + this.yearUpDown.Value + "\\";
         }
 
         private void browse_Click(object sender, EventArgs e)
@@ -189,7 +182,7 @@ namespace VelleRia.View
         {
             // Only a close by the user notifies the controller, as Cancel does. Closes from code
             // skip it.
-            if (!e.CloseReason.Equals((object)CloseReason.UserClosing))
+            if (!e.CloseReason.Equals(CloseReason.UserClosing))
                 return;
             ctrl.semDlgExit(null, this);
         }
