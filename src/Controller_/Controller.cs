@@ -323,7 +323,7 @@ namespace VelleRia.Controller_ {
         }
 
         public void addCourseOK(Course course, bool addC) {
-            Semester sem = (Semester)mainWindow.getSelectedSem();
+            Semester sem = mainWindow.getSelectedSem();
             // addC true adds a new course, false updates an existing one; when adding with no
             // selected semester the course is dropped silently.
             if (sem != null && (addC != false)) {
@@ -645,8 +645,7 @@ namespace VelleRia.Controller_ {
         public static string decodeUrl(string url) {
             // '+' becomes a space before unescaping, as in form-encoded URLs, so an encoded %2B
             // stays a plus.
-            string res1 = Uri.UnescapeDataString(url.Replace('+',' '));
-            return res1;
+            return Uri.UnescapeDataString(url.Replace('+',' '));
         }
 
         public static DragDropEffects checkDrag(DragEventArgs e) {

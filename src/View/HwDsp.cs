@@ -18,8 +18,8 @@ namespace VelleRia.View
         private HwData hw;
         private Student stu;
         private Controller ctrl;
-        private const int WS_EX_LAYOUTRTL = unchecked((int)0x00400000);
-        private const int WS_EX_NOINHERITLAYOUT = unchecked((int)0x00100000);
+        private const int WS_EX_LAYOUTRTL = 0x00400000;
+        private const int WS_EX_NOINHERITLAYOUT = 0x00100000;
         private bool remOn;
         private Language lang;
         public enum HwState { Submitted, Late, Tomorrow, NotSubmittedYet };
@@ -200,11 +200,10 @@ namespace VelleRia.View
             if (hw == null)
                 return;
             TimeSpan days, hours;
-            DateTime date, tmp;
-            tmp = hw.SubmissionDate;
+            DateTime date;
             // The date part alone is compared with Today, so "days" counts whole calendar days. A
             // deadline at 08:00 tomorrow gives 1 day, even with less than 24 hours left.
-            date = new DateTime(tmp.Year, hw.SubmissionDate.Month, hw.SubmissionDate.Day);
+            date = new DateTime(hw.SubmissionDate.Year, hw.SubmissionDate.Month, hw.SubmissionDate.Day);
             days = date.Subtract(DateTime.Today);
             hours = hw.SubmissionDate.Subtract(DateTime.Now);
             if (hw.Submitted)
@@ -298,8 +297,7 @@ namespace VelleRia.View
                 // backslash: CourseDir gives homework folders without it.
                 string urlPath = e.Data.GetData(DataFormats.UnicodeText).ToString();
                 urlPath = Controller.decodeUrl(urlPath);
-                String p = urlPath;
-                String[] urlParts = p.Split('/');
+                String[] urlParts = urlPath.Split('/');
                 Thread t = new Thread(new ParameterizedThreadStart(ctrl.downloadFile));
                 ctrl.addThread(t);
                 t.Start(new DownloadInfo(urlPath, hw.Directory.TrimEnd('\\') + "\\", urlParts[urlParts.Length - 1]));
