@@ -374,7 +374,7 @@ namespace VelleRia.View
         private void label5_SizeChanged(object sender, EventArgs e)
         {
             int max = label5.Right;
-            int harpi = 0;
+            int shift = 0;
             if (label6.Right > max)
             { max = label6.Right; }
             if (label7.Right > max)
@@ -383,8 +383,8 @@ namespace VelleRia.View
             // The text boxes move right of the widest label plus 4 px and shrink by the same
             // amount, so their right edge stays fixed. For example, max 84 with Left 70 gives a
             // shift of 14, and width 190 becomes 176.
-            harpi = max - userEmail.Left;
-            Size si = new Size(userEmail.Size.Width - harpi, userEmail.Size.Height);
+            shift = max - userEmail.Left;
+            Size si = new Size(userEmail.Size.Width - shift, userEmail.Size.Height);
             userEmail.Size = si;
             userPhone.Size = si;
             userCell.Size = si;
@@ -396,14 +396,14 @@ namespace VelleRia.View
         private void label8_SizeChanged(object sender, EventArgs e)
         {
             int max = label8.Right;
-            int harpi = 0;
+            int shift = 0;
             if (label9.Right > max)
             { max = label9.Right; }
             if (label10.Right > max)
             { max = label10.Right; }
             max += 4;
-            harpi = max - userMsn.Left;
-            Size si = new Size(userMsn.Size.Width - harpi, userMsn.Size.Height);
+            shift = max - userMsn.Left;
+            Size si = new Size(userMsn.Size.Width - shift, userMsn.Size.Height);
             userMsn.Size = si;
             userICQ.Size = si;
             userSkype.Size = si;
@@ -445,10 +445,10 @@ namespace VelleRia.View
             // Here the shift is taken the other way round, so moving the boxes left widens them
             // and the right edge stays fixed. For example, Left 72 with max 66 gives a shift of 6,
             // and width 432 becomes 438.
-            int harpi = this.googlePass.Left - max;
+            int shift = this.googlePass.Left - max;
             this.googlePass.Left = max;
             this.googleUser.Left = max;
-            Size si = new Size(googlePass.Width + harpi, googlePass.Height);
+            Size si = new Size(googlePass.Width + shift, googlePass.Height);
             googleUser.Size = si;
             googlePass.Size = si;
 
