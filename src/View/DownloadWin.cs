@@ -51,7 +51,6 @@ namespace VelleRia.View
             }
             catch (Exception)
             {
-                client.Dispose();
                 File.Delete(filepath);
                 Dispose(); 
             }
@@ -85,8 +84,6 @@ namespace VelleRia.View
         /// </summary>
         private void cancel_Click(object sender, EventArgs e)
         {
-            client.CancelAsync();
-            client.Dispose();
             Dispose();
         }
 
@@ -109,7 +106,6 @@ namespace VelleRia.View
             catch (Exception)
             {
                 File.Delete(filepath);
-                client.Dispose();
                 Dispose();
             }
         }
@@ -128,7 +124,7 @@ namespace VelleRia.View
             {
                 components.Dispose();
             }
-            // A window closed while it downloads stops the download.
+            // A window closed while it downloads, or by Cancel, stops the download.
             if (disposing)
             {
                 client.CancelAsync();
