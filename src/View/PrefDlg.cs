@@ -374,7 +374,6 @@ namespace VelleRia.View
         private void label5_SizeChanged(object sender, EventArgs e)
         {
             int max = label5.Right;
-            int shift = 0;
             if (label6.Right > max)
             { max = label6.Right; }
             if (label7.Right > max)
@@ -383,7 +382,7 @@ namespace VelleRia.View
             // The text boxes move right of the widest label plus 4 px and shrink by the same
             // amount, so their right edge stays fixed. For example, max 84 with Left 70 gives a
             // shift of 14, and width 190 becomes 176.
-            shift = max - userEmail.Left;
+            int shift = max - userEmail.Left;
             Size si = new Size(userEmail.Size.Width - shift, userEmail.Size.Height);
             userEmail.Size = si;
             userPhone.Size = si;
@@ -396,13 +395,12 @@ namespace VelleRia.View
         private void label8_SizeChanged(object sender, EventArgs e)
         {
             int max = label8.Right;
-            int shift = 0;
             if (label9.Right > max)
             { max = label9.Right; }
             if (label10.Right > max)
             { max = label10.Right; }
             max += 4;
-            shift = max - userMsn.Left;
+            int shift = max - userMsn.Left;
             Size si = new Size(userMsn.Size.Width - shift, userMsn.Size.Height);
             userMsn.Size = si;
             userICQ.Size = si;
